@@ -10,8 +10,8 @@ fail=0
 # part project : its test project
 PARTS=(
   "002_RALLAZO/RALLAZO.csproj:tests/RALLAZO.Tests/RALLAZO.Tests.csproj"
+  "001_QS1RServer/QS1RServer.csproj:tests/QS1RServer.Tests/QS1RServer.Tests.csproj"
 )
-echo "left out until it compiles: 001_QS1RServer (needs the DSP library and the server classes)"
 echo "left out until it compiles: 003_SDRMAXII (needs its missing types, forms and designer)"
 
 TESTS=()

@@ -217,7 +217,7 @@ namespace QS1RServer
                     break;
                 case "encodeclockfreq":
                 case "encodeclkfreq":  // set encode clock frequency
-                    if (qsserver.SetEncodeClockFrequency((double)cmd.fvalue) == false)
+                    if (qsserver.SetEncodeClockFrequency(cmd.fvalue) == false)
                     {
                         response = "ER";
                     }
@@ -328,11 +328,11 @@ namespace QS1RServer
                         response = "OK";
                     }
                     break;
-                case "volleft":  // set left audio volume 0 - 100
+                case "volleft":  // set left audio volume 0.0 - 1.0
                     settings.sVolumeLeft = cmd.fvalue;                    
                     response = "OK";
                     break;
-                case "volright":  // set right volume 0 - 100
+                case "volright":  // set right volume 0.0 - 1.0
                     settings.sVolumeRight = cmd.fvalue;                                       
                     response = "OK";
                     break;
@@ -876,14 +876,14 @@ namespace QS1RServer
                     retstring = settings.qs1rserverstop.ToString();                    
                     break;
                 case "volume":
-                    retstring = settings.volumeleft.ToString("f0", System.Globalization.NumberFormatInfo.InvariantInfo) + ","
-                        + settings.volumeright.ToString("f0", System.Globalization.NumberFormatInfo.InvariantInfo);
+                    retstring = settings.volumeleft.ToString("f2", System.Globalization.NumberFormatInfo.InvariantInfo) + ","
+                        + settings.volumeright.ToString("f2", System.Globalization.NumberFormatInfo.InvariantInfo);
                     break;
                 case "volleft":
-                    retstring = settings.volumeleft.ToString("f0", System.Globalization.NumberFormatInfo.InvariantInfo);
+                    retstring = settings.volumeleft.ToString("f2", System.Globalization.NumberFormatInfo.InvariantInfo);
                     break;
                 case "volright":  // volume status
-                    retstring = settings.volumeright.ToString("f0", System.Globalization.NumberFormatInfo.InvariantInfo);                    
+                    retstring = settings.volumeright.ToString("f2", System.Globalization.NumberFormatInfo.InvariantInfo);                    
                     break;
                 case "filter":
                     retstring = settings.rxfilterhigh.ToString() + ","

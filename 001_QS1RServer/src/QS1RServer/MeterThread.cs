@@ -37,13 +37,19 @@ namespace QS1RServer
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread. An exception from EndSend surfaces there, not in Run's
-        /// catch.
+        /// Runs on a thread-pool thread, where a failed send (no listener at the destination) is
+        /// not thrown: the next send reports it to Run's catch.
         /// </summary>
         public static void SendCallback(IAsyncResult ar)
         {
             UdpClient client = (UdpClient)ar.AsyncState;
-            client.EndSend(ar);
+            try
+            {
+                client.EndSend(ar);
+            }
+            catch (SocketException)
+            {
+            }
         }
 
         /// <summary>

@@ -300,8 +300,8 @@ namespace QS1RServer
             rx_main.output_mode.VolumeLeft = settings.volumeleft;
             rx_main.output_mode.VolumeRight = settings.volumeright;
 
-            rx_main.ave_noise_blanker.AveNBSwitchOn = settings.bnb1switchval;
-            rx_main.block_noise_blanker.BlockNBSwitchOn = settings.bnb2switchval;
+            rx_main.block_noise_blanker.BlockNBSwitchOn = settings.bnb1switchval;
+            rx_main.ave_noise_blanker.AveNBSwitchOn = settings.bnb2switchval;
             rx_main.output_mode.BinAuralMode = settings.bbinmode;
 
             rx_main.squelch.SquelchOn = false;

@@ -65,9 +65,16 @@ namespace QS1RServer
         
         public void SendCallback(IAsyncResult ar) {
             // AsyncState carries the client passed to BeginSend, so EndSend runs on that client
-            // even if specpublisher has since been replaced.
+            // even if specpublisher has since been replaced. A failed send (no listener at the
+            // destination) is not thrown on this thread-pool thread: the next send reports it.
             UdpClient u = (UdpClient)(ar.AsyncState);
-            u.EndSend(ar);
+            try
+            {
+                u.EndSend(ar);
+            }
+            catch (SocketException)
+            {
+            }
         }
 
         public void SendSpectrumData(float[] spec_buffer)
@@ -95,6 +102,9 @@ namespace QS1RServer
             catch (Exception e)
             {
                 Console.WriteLine("SpectrumServer: " + e.Message);            
+                // Once a send has failed the socket stays unusable, so stop until the next start,
+                // as the meter thread does.
+                specpublisher = null;
             }
         }
     }

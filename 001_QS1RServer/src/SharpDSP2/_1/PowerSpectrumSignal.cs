@@ -143,7 +143,8 @@ namespace SharpDSP2._1
 
         private void DoFFTForwardPS()
         {
-
+            Array.Copy(tmp_cpx, ps_cpx, ps_cpx.Length);
+            FFT.Forward(ps_cpx, ps_cpx.Length);
         }
 
         /// <summary>
