@@ -16,7 +16,7 @@ namespace QS1RServer.Tests
     // The server's jobs, each run as a user runs them: QS1RServer.exe started under Mono in a folder
     // of its own with the stand-ins beside it (the QS1R library, the winmm library, the ALSA sink),
     // driven at its prompt and over its UDP command port.
-    public class ServerTests
+    public partial class ServerTests
     {
         const int CommandPort = 55667;
         const int MeterPort = 55670;
@@ -32,7 +32,7 @@ namespace QS1RServer.Tests
             public Server(string args = "", bool device = true, params string[] environment)
             {
                 Directory.CreateDirectory(Dir);
-                foreach (string f in new[] { "QS1RServer.exe", "libqs1r.so", "libwinmm.so", "alsasink", "asoundrc", "qs1r_2ch.rbf", "qs1r_revc_firmware_03082008_1.hex" })
+                foreach (string f in new[] { "QS1RServer.exe", "RALLAZO.dll", "libqs1r.so", "libwinmm.so", "alsasink", "asoundrc", "qs1r_2ch.rbf", "qs1r_revc_firmware_03082008_1.hex" })
                     if (device || !f.EndsWith(".hex"))
                         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(Dir, f));
 

@@ -8,11 +8,15 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using System.IO.Ports;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Remoting.Lifetime;
 using SharpAudio;
 
 namespace QS1RServer
 {
-    class CommandProcessor
+    class CommandProcessor : RALLAZO.IQSComm
     {
         private bool gainvhf = false;
 
@@ -30,6 +34,8 @@ namespace QS1RServer
         bool process_remote_commands = false;
         static System.Threading.Thread cmdthread;
         static System.Threading.Thread remthread;
+        static System.Threading.Thread qscommthread;
+        const int QSCOMM_PORT_NUMBER = 55671;
 
         ServerConfigurationSerialization serverconfig;
 
@@ -59,6 +65,34 @@ namespace QS1RServer
             remthread = new Thread(new ThreadStart(RemoteCommandLoop));
             remthread.Priority = ThreadPriority.Normal;
             remthread.Start();
+        }
+
+        /// <summary>
+        /// Publishes the server's qscomm to RALLAZO clients over .NET Remoting, at
+        /// tcp://127.0.0.1:55671/qscomm, and answers the commands that they set in it.
+        /// </summary>
+        public void StartQSCommCommandLoop()
+        {
+            try
+            {
+                qsserver.qscommObj.CommandProcessorObject = this;
+                Hashtable props = new Hashtable();
+                props["port"] = QSCOMM_PORT_NUMBER;
+                props["bindTo"] = "127.0.0.1";
+                ChannelServices.RegisterChannel(new TcpChannel(props, null, null), false);
+                RemotingServices.Marshal(qsserver.qscommObj, "qscomm");
+                // the sponsor renews its lease, so the object stays published for the life of the server
+                new ClientSponsor().Register(qsserver.qscommObj);
+                System.Console.WriteLine("RALLAZO qscomm published at tcp://127.0.0.1:" + QSCOMM_PORT_NUMBER + "/qscomm");
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine("Error publishing RALLAZO qscomm: " + ex.Message);
+                return;
+            }
+            qscommthread = new Thread(new ThreadStart(QSCommCommandLoop));
+            qscommthread.IsBackground = true;
+            qscommthread.Start();
         }
 
         public void StopLocalCommandLoop()
@@ -111,6 +145,15 @@ namespace QS1RServer
                     System.Console.WriteLine("EXIT;");  
                     return; 
                 } 
+            }
+        }
+
+        void QSCommCommandLoop()
+        {
+            // Command blocks until a client sets one; Response wakes the client that waits for it
+            while (true)
+            {
+                qsserver.qscommObj.Response = ProcessCommands(qsserver.qscommObj.Command);
             }
         }
 
@@ -589,6 +632,7 @@ namespace QS1RServer
                 case "ipaddr":
                     qsserver.meterServerObj.IPAddress = cmd.svalue;
                     qsserver.spectrumServerObj.IPAddress = cmd.svalue;
+                    qsserver.audioServerObj.IPAddress = cmd.svalue;
                     response = "OK";
                     break;
                 case "meterport":
@@ -597,6 +641,10 @@ namespace QS1RServer
                     break;
                 case "specport":
                     qsserver.spectrumServerObj.PortNumber = cmd.ivalue;
+                    response = "OK";
+                    break;
+                case "audioport":
+                    qsserver.audioServerObj.PortNumber = cmd.ivalue;
                     response = "OK";
                     break;
 
@@ -636,6 +684,23 @@ namespace QS1RServer
                         response = "ER";
                     }
                     
+                    break;
+                case "runaudio":
+                    if (cmd.svalue == "1")
+                    {
+                        qsserver.audioServerObj.StopAudioServer();
+                        qsserver.audioServerObj.StartAudioServer();
+                        response = "OK";
+                    }
+                    else if (cmd.svalue == "0")
+                    {
+                        qsserver.audioServerObj.StopAudioServer();
+                        response = "OK";
+                    }
+                    else
+                    {
+                        response = "ER";
+                    }
                     break;
                 case "specavg":
                     if (cmd.svalue == "1")
@@ -1053,6 +1118,9 @@ namespace QS1RServer
                 case "specport":
                     retstring = qsserver.spectrumServerObj.PortNumber.ToString();
                     break;
+                case "audioport":
+                    retstring = qsserver.audioServerObj.PortNumber.ToString();
+                    break;
                 case "smeter":
                     retstring = qsserver.RXObject.meter.InstValue.ToString();
                     break;
@@ -1092,6 +1160,60 @@ namespace QS1RServer
 
             }
             return retstring;
+        }
+
+        #endregion
+
+        #region RALLAZO.IQSComm
+
+        public float FrequencyCH0
+        {
+            get { return (float)settings.mainfrequencych0; }
+            set { settings.sMainFrequencyCH0 = value; }
+        }
+
+        public float FrequencyCH1
+        {
+            get { return (float)settings.mainfrequencych1; }
+            set { settings.sMainFrequencyCH1 = value; }
+        }
+
+        public float MainVolume
+        {
+            get { return settings.volumeleft; }
+            set
+            {
+                settings.sVolumeLeft = value;
+                settings.sVolumeRight = value;
+            }
+        }
+
+        public int FilterCH0High
+        {
+            get { return settings.rxfilterhigh; }
+            set { settings.sRXFilterHigh = value; }
+        }
+
+        public int FilterCH0Low
+        {
+            get { return settings.rxfilterlow; }
+            set { settings.sRXFilterLow = value; }
+        }
+
+        public float SpectrumBandwidth
+        {
+            get { return float.Parse(qsserver.GetCurrentSpectrumBandwidth(), System.Globalization.NumberFormatInfo.InvariantInfo); }
+            set { qsserver.ChangeSpectrumBandwidth(value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo).ToLower(), false); }
+        }
+
+        public int DecimationCH0
+        {
+            get { return settings.sQS1RDecimationRegisterCh0; }
+        }
+
+        public int DecimationCH1
+        {
+            get { return settings.sQS1RDecimationRegisterCh1; }
         }
 
         #endregion

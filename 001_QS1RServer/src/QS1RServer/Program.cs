@@ -124,6 +124,7 @@ namespace QS1RServer
             cmd_proc = new CommandProcessor(server, serverconfig);
             cmd_proc.StartLocalCommandLoop();
             cmd_proc.StartRemoteCommandLoop();
+            cmd_proc.StartQSCommCommandLoop();
 
             // Main returns here. The process keeps running only while foreground threads started
             // by the command loops are alive.

@@ -123,6 +123,9 @@ namespace QS1RServer
 
         internal MeterServer meterServerObj;
         internal SpectrumServer spectrumServerObj;
+        internal AudioServer audioServerObj = new AudioServer();
+        // published to RALLAZO clients by the command processor; fed by the meter and spectrum events
+        internal RALLAZO.qscomm qscommObj = new RALLAZO.qscomm();
 
         ServerConfigurationSerialization serverconfigser;
 
@@ -1125,6 +1128,8 @@ namespace QS1RServer
             // with a valid representation because our base computed quantity (power) has enough precision at
             // nanoWatt to even allow up to 120 dB of gross metering.
             meterServerObj.SendMeterData(e.Instantaneous + serverconfig.SMeterCorrection, e.Average + serverconfig.SMeterCorrection);
+            qscommObj.SMeterInstantaneous = e.Instantaneous + serverconfig.SMeterCorrection;
+            qscommObj.SMeterAverage = e.Average + serverconfig.SMeterCorrection;
         }
 
         private void Process_Spectrum(object sender, OutbandPowerSpectrumSignal.PSpectrumEvent e)
@@ -1132,6 +1137,8 @@ namespace QS1RServer
             // the spectrum fftsize is for now constant; we can always add a rate register and
             // send it out on the server
             spectrumServerObj.SendSpectrumData(e.buffer);
+            // a copy: the spectrum reuses its buffer, and a RALLAZO reader takes it later
+            qscommObj.SpectrumBuffer = (float[])e.buffer.Clone();
 
         }
 
@@ -1185,7 +1192,7 @@ namespace QS1RServer
             CPX.ToInt32(ref out_buffer, left_samples, right_samples);
 
             // write the completed sample vector to the DAC buffer
-            // *and* audio DAC buffer (allows for streaming not plumbed in yet)
+            // *and* audio DAC buffer (and the audio stream, below)
 
             // write out the int buffer
             qs1r_revc.QS.Write_Block_Int32_DAC(left_samples, right_samples, framecount);
@@ -1208,6 +1215,9 @@ namespace QS1RServer
             // queue this into the PA FIFO
             rx_main.rxbuffer.audio_ring_buffer_re.Write(a_re, framecount);
             rx_main.rxbuffer.audio_ring_buffer_im.Write(a_im, framecount);
+
+            // and stream it (sent only while w:runaudio[1])
+            audioServerObj.SendAudioData(a_re, a_im, settings.AudioSampleRate, framecount);
 
             return true;
         }
