@@ -11,8 +11,8 @@ fail=0
 PARTS=(
   "002_RALLAZO/RALLAZO.csproj:tests/RALLAZO.Tests/RALLAZO.Tests.csproj"
   "001_QS1RServer/QS1RServer.csproj:tests/QS1RServer.Tests/QS1RServer.Tests.csproj"
+  "003_SDRMAXII/SDRMAXII.csproj:tests/SDRMAXII.Tests/SDRMAXII.Tests.csproj"
 )
-echo "left out until it compiles: 003_SDRMAXII (needs its missing types, forms and designer)"
 
 TESTS=()
 for p in "${PARTS[@]}"; do
@@ -22,13 +22,15 @@ for p in "${PARTS[@]}"; do
 done
 [ "${1:-}" = "--no-test" ] && exit 0
 
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# the runner goes beside each test assembly, so that Application.StartupPath is the test folder
+runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
 passed=0; failed=0
 for t in "${TESTS[@]}"; do
   dotnet build "$t" -c $CONFIG -nologo -v q || { echo "BUILD FAILED: $t"; exit 1; }
   name=$(basename "$t" .csproj)
   dir=$(dirname "$t")/bin/$CONFIG/net48
-  mono "$runner" "$dir/$name.dll" -noshadow -xml "$dir/results.xml" || fail=1
+  cp "$runner"/* "$dir"/
+  mono "$dir/xunit.console.exe" "$dir/$name.dll" -noshadow -xml "$dir/results.xml" || fail=1
   read p f < <(grep -o '<assembly [^>]*' "$dir/results.xml" | sed -E 's/.* passed="([0-9]+)".* failed="([0-9]+)".*/\1 \2/')
   passed=$((passed + ${p:-0})); failed=$((failed + ${f:-1}))
 done

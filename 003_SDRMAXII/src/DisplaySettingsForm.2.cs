@@ -640,43 +640,9 @@ namespace SDRMAXII
         #endregion
         #region Show Other RXs
         private bool _ShowOtherRxs = true;
-        /// <summary>
-        /// Two radio buttons stand for one bool. True checks Dash and false checks Line, so exactly
-        /// one is always checked.
-        /// </summary>
-        public bool ShowOtherRxs
-        {
-            get {return _ShowOtherRxs;}
-            set
-            {
-                _ShowOtherRxs = value;
-                //
-                radbtnDispShowRxOthersLine.Checked = !_ShowOtherRxs;
-                radbtnDispShowRxOthersDash.Checked =  _ShowOtherRxs;
-            }
-        }
         #endregion
         #region Waterfall Auto Contrast
         private float _WaterfallAutoContrast = 1.0f;
-        /// <summary>
-        /// Shown with two decimals. The double click handler resets it to 1.0 through the main
-        /// form.
-        /// </summary>
-        public float WaterfallAutoContrast
-        {
-            get {return _WaterfallAutoContrast;}
-            set
-            {
-                _WaterfallAutoContrast = value;
-                //
-                WaterfallAutoContrastLabel.Text = "Contrast: " + 
-                    _WaterfallAutoContrast.ToString("f2",CultureInfo.InvariantCulture);
-                //
-                WaterfallAutoContrastLabel.Update();
-                //
-                pbWaterfallAutoContrastSlider.Invalidate();
-            }
-        }
         Rectangle  WaterfallAutoContrastSlider_ThumbRect = Rectangle.Empty;
         private int WaterfallAutoContrastSlider_down_x = -1;
         private int WaterfallAutoContrastSlider_down_y = -1;
@@ -684,24 +650,6 @@ namespace SDRMAXII
         #endregion
         #region Pana Grid Contrast
         private int _PanaGridContrast = 32;
-        /// <summary>
-        /// Integer contrast, default 32. The label shows the raw value.
-        /// </summary>
-        public int PanaGridContrast
-        {
-            get {return _PanaGridContrast;}
-            set
-            {
-                _PanaGridContrast = value;
-                //
-                PanaGridContrastSliderLabel.Text = "Contrast: " + 
-                    _PanaGridContrast;
-                //
-                PanaGridContrastSliderLabel.Update();
-                //
-                pbPanaGridContrastSlider.Invalidate();
-            }
-        }
         Rectangle  PanaGridContrastSlider_ThumbRect = Rectangle.Empty;
         private int PanaGridContrastSlider_down_x = -1;
         private int PanaGridContrastSlider_down_y = -1;
@@ -918,25 +866,6 @@ namespace SDRMAXII
             WaterfallAutoBrightnessSlider_MouseUp(sender, e);
         }
         private float _WaterfallAutoBrightness = 0;
-        /// <summary>
-        /// Formatted with the current culture, unlike the contrast value, so the decimal separator
-        /// depends on locale. Double clicking the slider resets it to 0.
-        /// </summary>
-        public float WaterfallAutoBrightness
-        {
-            get { return _WaterfallAutoBrightness; }
-            set
-            {
-                _WaterfallAutoBrightness = value;
-                //
-                WaterfallAutoBrightnessLabel.Text = "Brightness: " +
-                    _WaterfallAutoBrightness.ToString();
-                //
-                WaterfallAutoBrightnessLabel.Update();
-                //
-                pbWaterfallAutoBrightnessSlider.Invalidate();
-            }
-        }
         Rectangle WaterfallAutoBrightnessSlider_ThumbRect = Rectangle.Empty;
         private int WaterfallAutoBrightnessSlider_down_x = -1;
         private int WaterfallAutoBrightnessSlider_down_y = -1;

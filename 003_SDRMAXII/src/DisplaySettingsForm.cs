@@ -30,11 +30,7 @@ namespace SDRMAXII {
 		/// so a redraw does not need to re-read the controls.
 		/// </summary>
 		int _ColourScale;
-		float _SpectrumSmoothingValue;
-		bool _ShadedBackGround;
-		bool _PeakHold;
 		bool _SpecAntiAlias;
-		float _WaterfallAutoBrightness;
 		bool _ShowNoiseFloor;
 		bool _GammaBoost;
 		bool _UTCDateTime;

@@ -88,9 +88,55 @@ namespace SDRMAXII
         public bool squelch_enabled;			// is the squelch enabled
         public float squelch_level;				// squelch level (1 - 100)
 	}
+
+	/// <summary>
+	/// Time stamps of one receiver's waterfall lines, kept in step with its bitmap lines; count
+	/// is the number of lines since the last time label.
+	/// </summary>
+	public struct TWaterfallLineDateTime
+	{
+		public System.DateTime[] datetime;
+		public int count;
+	}
+
+	/// <summary>
+	/// One receiver's averaged spectrum for the waterfall's automatic thresholds; count is the
+	/// number of passes averaged so far.
+	/// </summary>
+	public struct TWFAutoAdjustData
+	{
+		public float[] data;
+		public float count;
+	}
 	#endregion
 
 	#region Enums
+
+	/// <summary>
+	/// Which edge or corner of the borderless main window is being dragged to resize it.
+	/// </summary>
+	public enum MainFormMouseMode
+	{
+		None,
+		LeftEdge,
+		RightEdge,
+		BottomEdge,
+		BottomLeftCorner,
+		BottomRightCorner
+	};
+
+	/// <summary>
+	/// Which title bar button the mouse is over, or whether the title bar is being dragged.
+	/// </summary>
+	public enum TitileBarMouseMode
+	{
+		None,
+		Close,
+		Maximize,
+		Minimize,
+		About,
+		Dragging
+	};
     public enum AGCType
 	{
 		/// <summary>
@@ -123,7 +169,8 @@ namespace SDRMAXII
 	public enum MouseWheelMode
 	{
 		All,
-		RxVFO
+		RxVFO,
+		None
 	};
 
 	public enum MouseMode
@@ -144,7 +191,11 @@ namespace SDRMAXII
 		HighFilt,
 		LowFiltSym,
 		HighFiltSym,
-		Marker
+		Marker,
+		/// <summary>
+		/// Normal is the plain pointer with no drag action, the same as None.
+		/// </summary>
+		Normal = None
 	};
 
 	public enum SMeterColourMode
@@ -154,7 +205,11 @@ namespace SDRMAXII
 		Brown,
 		Black,
 		Green,
-		Colourfull_1
+		Colourfull_1,
+		/// <summary>
+		/// Coloured names the coloured meter background, Colourfull_1, whose scale is drawn with a shadow.
+		/// </summary>
+		Coloured = Colourfull_1
 	};
 
 	public enum SMeterMode

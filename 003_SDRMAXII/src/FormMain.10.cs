@@ -778,17 +778,6 @@ namespace SDRMAXII
         /// from any FormMain instance.
         /// </summary>
         public static event ChangingReceiverEventHandler changing_receiver_event;
-        public class ChangingReceiverEvent : EventArgs
-        {
-            public ChangingReceiverEvent(bool data)
-            {
-                EventData = data;
-            }
-            public bool EventData
-            {
-                get; private set;
-            }
-        }
         public bool ChangingReceiver
         {
             get
@@ -808,17 +797,6 @@ namespace SDRMAXII
 
         public delegate void ReceiverIndexEventHandler(object sender, ReceiverIndexEvent e);
         public static event ReceiverIndexEventHandler _ReceiverIndexEvent;
-        public class ReceiverIndexEvent : EventArgs
-        {
-            public ReceiverIndexEvent(int data)
-            {
-                EventData = data;
-            }
-            public int EventData
-            {
-                get; private set;
-            }
-        }
         public int ReceiverIndex
         {
             get
@@ -843,17 +821,6 @@ namespace SDRMAXII
         //*************************************************************************
         public delegate void EncodeClockFrequencyEventHandler(object sender, EncodeClockFrequencyEvent e);
         public static event EncodeClockFrequencyEventHandler EncodeClockFrequency_Event;
-        public class EncodeClockFrequencyEvent : EventArgs
-        {
-            public EncodeClockFrequencyEvent(double data)
-            {
-                EventData = data;
-            }
-            public double EventData
-            {
-                get; private set;
-            }
-        }
         public double EncodeClockFrequency
         {
             get
@@ -876,17 +843,6 @@ namespace SDRMAXII
         //*************************************************************************
         public delegate void RunModeEventHandler(object sender, RunModeEvent e);
         public static event RunModeEventHandler _RunMode_event;
-        public class RunModeEvent : EventArgs
-        {
-            public RunModeEvent(bool data)
-            {
-                EventData = data;
-            }
-            public bool EventData
-            {
-                get; private set;
-            }
-        }
         public bool RunMode
         {
             get
@@ -913,6 +869,6 @@ namespace SDRMAXII
 
         //*************************************************************************
         public delegate void BinauralModeEventHandler(object sender, BinauralModeEvent e);
-        public static event BinauralModeEventHandler binaural_mode_event;
+        public static event BinauralModeEventHandler binaural_mode_event { add { binauralModeChanged += value; } remove { binauralModeChanged -= value; } }
     }
 }

@@ -25,9 +25,9 @@ namespace SDRMAXII
 				{
 					Receiver[ReceiverIndex].binaural_mode = _BinauralMode;
 				}
-				if (BinauralModeHandlers != null)
+				if (binauralModeChanged != null)
 				{
-					BinauralModeHandlers(null, new BinauralModeEvent(_BinauralMode));
+					binauralModeChanged(null, new BinauralModeEvent(_BinauralMode));
 				}
 			}
 		}
@@ -42,12 +42,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				MuteHandlers += value;
+				muteChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				MuteHandlers -= value;
+				muteChanged -= value;
 			}
 		}
 
@@ -73,9 +73,9 @@ namespace SDRMAXII
 						SendMute(_Mute, false);
 					}
 				}
-				if (MuteHandlers != null)
+				if (muteChanged != null)
 				{
-					MuteHandlers(null, new MuteEvent(_Mute));
+					muteChanged(null, new MuteEvent(_Mute));
 				}
 			}
 		}
@@ -373,12 +373,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				FilterHandlers += value;
+				filterChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				FilterHandlers -= value;
+				filterChanged -= value;
 			}
 		}
 
@@ -498,9 +498,9 @@ namespace SDRMAXII
 							SendFilterHigh(_MainRxFilterHigh, currentlyChangingReceivers);
 						}
 					}
-					if (FilterHandlers != null)
+					if (filterChanged != null)
 					{
-						FilterHandlers(null, new FilterEvent(_MainRxFilterHigh, _MainRxFilterLow));
+						filterChanged(null, new FilterEvent(_MainRxFilterHigh, _MainRxFilterLow));
 					}
 				}
 			}
@@ -611,9 +611,9 @@ namespace SDRMAXII
 							SendFilterLow(_MainRxFilterLow, currentlyChangingReceivers);
 						}
 					}
-					if (FilterHandlers != null)
+					if (filterChanged != null)
 					{
-						FilterHandlers(null, new FilterEvent(_MainRxFilterHigh, _MainRxFilterLow));
+						filterChanged(null, new FilterEvent(_MainRxFilterHigh, _MainRxFilterLow));
 					}
 				}
 			}
@@ -624,12 +624,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				CWFreqHandlers += value;
+				cwFreqChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				CWFreqHandlers -= value;
+				cwFreqChanged -= value;
 			}
 		}
 
@@ -672,9 +672,9 @@ namespace SDRMAXII
 							_VFOLock = vFOLock;
 						}
 					}
-					if (CWFreqHandlers != null)
+					if (cwFreqChanged != null)
 					{
-						CWFreqHandlers(null, new CWFreqEvent(_CWFreq));
+						cwFreqChanged(null, new CWFreqEvent(_CWFreq));
 					}
 				}
 			}
@@ -685,12 +685,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				ModulationModeHandlers += value;
+				modulationModeChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				ModulationModeHandlers -= value;
+				modulationModeChanged -= value;
 			}
 		}
 
@@ -796,9 +796,9 @@ namespace SDRMAXII
 						}
 					}
 				}
-				if (ModulationModeHandlers != null)
+				if (modulationModeChanged != null)
 				{
-					ModulationModeHandlers(null, new ModulationModeEvent(_ModulationMode));
+					modulationModeChanged(null, new ModulationModeEvent(_ModulationMode));
 				}
 			}
 		}
@@ -808,12 +808,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				SpecCenterFreqHandlers += value;
+				specCenterFreqChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				SpecCenterFreqHandlers -= value;
+				specCenterFreqChanged -= value;
 			}
 		}
 
@@ -864,9 +864,9 @@ namespace SDRMAXII
 				{
 					Receiver[ReceiverIndex].spec_center_freq = _SpecCenterFreq;
 				}
-				if (SpecCenterFreqHandlers != null)
+				if (specCenterFreqChanged != null)
 				{
-					SpecCenterFreqHandlers(null, new SpecCenterFreqEvent(_SpecCenterFreq));
+					specCenterFreqChanged(null, new SpecCenterFreqEvent(_SpecCenterFreq));
 				}
 			}
 		}
@@ -876,12 +876,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				RxVFOHandlers += value;
+				rxVFOChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				RxVFOHandlers -= value;
+				rxVFOChanged -= value;
 			}
 		}
 
@@ -947,9 +947,9 @@ namespace SDRMAXII
 				{
 					Receiver[ReceiverIndex].rx_vfo = _RxVFO;
 				}
-				if (RxVFOHandlers != null)
+				if (rxVFOChanged != null)
 				{
-					RxVFOHandlers(null, new RxVFOEvent(_RxVFO));
+					rxVFOChanged(null, new RxVFOEvent(_RxVFO));
 				}
 			}
 		}
@@ -959,12 +959,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				NoiseHandlers += value;
+				noiseChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				NoiseHandlers -= value;
+				noiseChanged -= value;
 			}
 		}
 
@@ -988,9 +988,9 @@ namespace SDRMAXII
 				{
 					Receiver[ReceiverIndex].nb1_mode = _NB1Mode;
 				}
-				if (NoiseHandlers != null)
+				if (noiseChanged != null)
 				{
-					NoiseHandlers(null, new NoiseEvent("nb1", _NB1Mode));
+					noiseChanged(null, new NoiseEvent("nb1", _NB1Mode));
 				}
 			}
 		}
@@ -1012,9 +1012,9 @@ namespace SDRMAXII
 				{
 					Receiver[ReceiverIndex].nb2_mode = _NB2Mode;
 				}
-				if (NoiseHandlers != null)
+				if (noiseChanged != null)
 				{
-					NoiseHandlers(null, new NoiseEvent("nb2", _NB2Mode));
+					noiseChanged(null, new NoiseEvent("nb2", _NB2Mode));
 				}
 			}
 		}
@@ -1036,9 +1036,9 @@ namespace SDRMAXII
 				{
 					Receiver[ReceiverIndex].nr_mode = _NRMode;
 				}
-				if (NoiseHandlers != null)
+				if (noiseChanged != null)
 				{
-					NoiseHandlers(null, new NoiseEvent("nr", _NRMode));
+					noiseChanged(null, new NoiseEvent("nr", _NRMode));
 				}
 			}
 		}
@@ -1060,9 +1060,9 @@ namespace SDRMAXII
 				{
 					Receiver[ReceiverIndex].anf_mode = _ANFMode;
 				}
-				if (NoiseHandlers != null)
+				if (noiseChanged != null)
 				{
-					NoiseHandlers(null, new NoiseEvent("anf", _ANFMode));
+					noiseChanged(null, new NoiseEvent("anf", _ANFMode));
 				}
 			}
 		}
@@ -1072,12 +1072,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				NRDelayHandlers += value;
+				nrDelayChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				NRDelayHandlers -= value;
+				nrDelayChanged -= value;
 			}
 		}
 
@@ -1106,9 +1106,9 @@ namespace SDRMAXII
 				{
 					SendNRDelay(_NRDelay);
 				}
-				if (NRDelayHandlers != null)
+				if (nrDelayChanged != null)
 				{
-					NRDelayHandlers(null, new NRDelayEvent(_NRDelay));
+					nrDelayChanged(null, new NRDelayEvent(_NRDelay));
 				}
 			}
 		}
@@ -1118,12 +1118,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				NRTapsHandlers += value;
+				nrTapsChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				NRTapsHandlers -= value;
+				nrTapsChanged -= value;
 			}
 		}
 
@@ -1151,9 +1151,9 @@ namespace SDRMAXII
 				{
 					SendNRTaps(_NRTaps);
 				}
-				if (NRTapsHandlers != null)
+				if (nrTapsChanged != null)
 				{
-					NRTapsHandlers(null, new NRTapsEvent(_NRTaps));
+					nrTapsChanged(null, new NRTapsEvent(_NRTaps));
 				}
 			}
 		}
@@ -1163,12 +1163,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				NRGainHandlers += value;
+				nrGainChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				NRGainHandlers -= value;
+				nrGainChanged -= value;
 			}
 		}
 
@@ -1196,9 +1196,9 @@ namespace SDRMAXII
 				{
 					SendNRGain(_NRGain);
 				}
-				if (NRGainHandlers != null)
+				if (nrGainChanged != null)
 				{
-					NRGainHandlers(null, new NRGainEvent(_NRGain));
+					nrGainChanged(null, new NRGainEvent(_NRGain));
 				}
 			}
 		}
@@ -1208,12 +1208,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				NRLeakHandlers += value;
+				nrLeakChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				NRLeakHandlers -= value;
+				nrLeakChanged -= value;
 			}
 		}
 
@@ -1241,9 +1241,9 @@ namespace SDRMAXII
 				{
 					SendNRLeak(_NRLeak);
 				}
-				if (NRLeakHandlers != null)
+				if (nrLeakChanged != null)
 				{
-					NRLeakHandlers(null, new NRLeakEvent(_NRLeak));
+					nrLeakChanged(null, new NRLeakEvent(_NRLeak));
 				}
 			}
 		}
@@ -1253,12 +1253,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				ANFDelayHandlers += value;
+				anfDelayChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				ANFDelayHandlers -= value;
+				anfDelayChanged -= value;
 			}
 		}
 
@@ -1287,9 +1287,9 @@ namespace SDRMAXII
 				{
 					SendANFDelay(_ANFDelay);
 				}
-				if (ANFDelayHandlers != null)
+				if (anfDelayChanged != null)
 				{
-					ANFDelayHandlers(null, new ANFDelayEvent(_ANFDelay));
+					anfDelayChanged(null, new ANFDelayEvent(_ANFDelay));
 				}
 			}
 		}
@@ -1299,12 +1299,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				ANFTapsHandlers += value;
+				anfTapsChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				ANFTapsHandlers -= value;
+				anfTapsChanged -= value;
 			}
 		}
 
@@ -1329,9 +1329,9 @@ namespace SDRMAXII
 				{
 					SendANFTaps(_ANFTaps);
 				}
-				if (ANFTapsHandlers != null)
+				if (anfTapsChanged != null)
 				{
-					ANFTapsHandlers(null, new ANFTapsEvent(_ANFTaps));
+					anfTapsChanged(null, new ANFTapsEvent(_ANFTaps));
 				}
 			}
 		}
@@ -1341,12 +1341,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				ANFGainHandlers += value;
+				anfGainChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				ANFGainHandlers -= value;
+				anfGainChanged -= value;
 			}
 		}
 
@@ -1374,9 +1374,9 @@ namespace SDRMAXII
 				{
 					SendANFGain(_ANFGain);
 				}
-				if (ANFGainHandlers != null)
+				if (anfGainChanged != null)
 				{
-					ANFGainHandlers(null, new ANFGainEvent(_ANFGain));
+					anfGainChanged(null, new ANFGainEvent(_ANFGain));
 				}
 			}
 		}
@@ -1386,12 +1386,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				ANFLeakHandlers += value;
+				anfLeakChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				ANFLeakHandlers -= value;
+				anfLeakChanged -= value;
 			}
 		}
 
@@ -1416,9 +1416,9 @@ namespace SDRMAXII
 				{
 					SendANFLeak(_ANFLeak);
 				}
-				if (ANFLeakHandlers != null)
+				if (anfLeakChanged != null)
 				{
-					ANFLeakHandlers(null, new ANFLeakEvent(_ANFLeak));
+					anfLeakChanged(null, new ANFLeakEvent(_ANFLeak));
 				}
 			}
 		}
@@ -1428,12 +1428,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				AGCModeHandlers += value;
+				agcModeChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				AGCModeHandlers -= value;
+				agcModeChanged -= value;
 			}
 		}
 
@@ -1457,9 +1457,9 @@ namespace SDRMAXII
 				{
 					Receiver[ReceiverIndex].agc_mode = _AGCMode;
 				}
-				if (AGCModeHandlers != null)
+				if (agcModeChanged != null)
 				{
-					AGCModeHandlers(null, new AGCModeEvent(_AGCMode));
+					agcModeChanged(null, new AGCModeEvent(_AGCMode));
 				}
 			}
 		}
@@ -1469,12 +1469,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				AGCMaxGainHandlers += value;
+				agcMaxGainChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				AGCMaxGainHandlers -= value;
+				agcMaxGainChanged -= value;
 			}
 		}
 
@@ -1502,9 +1502,9 @@ namespace SDRMAXII
 				{
 					SendAGCMaxGain(_AGCMaxGain);
 				}
-				if (AGCMaxGainHandlers != null)
+				if (agcMaxGainChanged != null)
 				{
-					AGCMaxGainHandlers(null, new AGCMaxGainEvent(_AGCMaxGain));
+					agcMaxGainChanged(null, new AGCMaxGainEvent(_AGCMaxGain));
 				}
 			}
 		}
@@ -1514,12 +1514,12 @@ namespace SDRMAXII
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				AGCFixedGainHandlers += value;
+				agcFixedGainChanged += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				AGCFixedGainHandlers -= value;
+				agcFixedGainChanged -= value;
 			}
 		}
 
@@ -1547,9 +1547,9 @@ namespace SDRMAXII
 				{
 					SendAGCFixedGain(_AGCFixedGain);
 				}
-				if (AGCFixedGainHandlers != null)
+				if (agcFixedGainChanged != null)
 				{
-					AGCFixedGainHandlers(null, new AGCFixedGainEvent(_AGCFixedGain));
+					agcFixedGainChanged(null, new AGCFixedGainEvent(_AGCFixedGain));
 				}
 			}
 		}

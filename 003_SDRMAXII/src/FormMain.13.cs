@@ -119,8 +119,8 @@ namespace SDRMAXII
 				// Listeners are also sent a modulation-mode event, because the effective mode they
 				// show depends on this flag. The event carries the current ModulationMode as read
 				// at this point.
-				if (Mode_Event != null)
-					Mode_Event(null, new ModulationModeEvent(this.ModulationMode));
+				if (modulationModeChanged != null)
+					modulationModeChanged(null, new ModulationModeEvent(this.ModulationMode));
 			}
 		}
 		public static event WaterfallAutoBrightnessEventHandler WaterfallAutoBrightness_Event;

@@ -7,7 +7,6 @@ using System.Media;
 using System.Windows.Forms;
 
 using SDRMAXII;
-using ExtensionMethods;
 using System.IO;
 using System.Globalization;
 #endregion
@@ -92,6 +91,76 @@ namespace SDRMAXII
             return (0);
         }
 
+
+        /// <summary>
+        /// This will read the Marker freq list back from a file written by SaveMarkerFile
+        /// </summary>
+        public int LoadMarkerFile(string filename)
+        {
+            // The marker list is rebuilt from scratch, so markers from any earlier load do not
+            // survive.
+            Marker.Clear();
+
+            StreamReader File = null;
+            String Line;
+            try
+            {
+                File = new System.IO.StreamReader(filename);
+                Line = MarkerGetNextLine(File);
+                while (Line != "")
+                {
+                    // look for the [marker name] line that starts an entry
+                    if (Line.Length < 2 || !Line.StartsWith("[") || !Line.EndsWith("]"))
+                    {
+                        Line = MarkerGetNextLine(File);
+                        continue;
+                    }
+                    String name = Line.Substring(1, Line.Length - 2).Trim();
+
+                    // The seven value lines follow in the order SaveMarkerFile writes them. An
+                    // entry that ends early is dropped, and a header met on the way is handled by
+                    // the next pass of the loop.
+                    String[] value = new String[7];
+                    int n = 0;
+                    while (n < 7)
+                    {
+                        Line = MarkerGetNextLine(File);
+                        if (Line == "" || (Line.StartsWith("[") && Line.EndsWith("]"))) break;
+                        value[n++] = Line.ToLower();
+                    }
+                    if (n < 7) continue;
+
+                    // The level is written in the current culture, frequency and width in the
+                    // invariant one. An entry whose numbers do not parse is dropped.
+                    double dBm, freq, width;
+                    if (!Double.TryParse(value[3], NumberStyles.Float, NumberFormatInfo.CurrentInfo, out dBm)) continue;
+                    if (!Double.TryParse(value[5], NumberStyles.Float, NumberFormatInfo.InvariantInfo, out freq)) continue;
+                    if (!Double.TryParse(value[6], NumberStyles.Float, NumberFormatInfo.InvariantInfo, out width)) continue;
+
+                    Marker.Add(new Markers(name, value[0] == "show", value[1] == "locked", value[2] == "fixed_level", dBm, value[4] == "peak_hold", freq, width));
+                    Line = MarkerGetNextLine(File);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            if (File != null)
+            {
+                File.Close();
+                File.Dispose();
+                File = null;
+            }
+            // A missing or unreadable file gives 0 markers.
+            return (Marker.Count);
+        }
+
+        /// <summary>
+        /// Get the next line of data from a marker or memory file, but ignore header or blank lines
+        /// </summary>
+        internal string MarkerGetNextLine(StreamReader File)
+        {
+            return BandRangeGetNextLine(File);
+        }
 
         private void MarkerContextMenuStripItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {

@@ -461,11 +461,11 @@ namespace SDRMAXII
             // The centre-frequency and VFO events are raised again so their handlers recompute the
             // displays from the new base frequency. If no handler is attached, the redraw flags
             // are set directly instead.
-            if (bf != null)
+            if (specCenterFreqChanged != null)
             {
                 // Source is null because this is an internal re-raise, not a change coming from a
                 // control.
-                bf(null, new SpecCenterFreqEvent(SpecCenterFreq));
+                specCenterFreqChanged(null, new SpecCenterFreqEvent(SpecCenterFreq));
             }
             else
             {
@@ -474,9 +474,9 @@ namespace SDRMAXII
                 WaterDisplayUpdate = true;
             }
 
-            if (bg != null)
+            if (rxVFOChanged != null)
             {
-                bg(null, new RxVFOEvent(RxVFO));
+                rxVFOChanged(null, new RxVFOEvent(RxVFO));
             }
             else
             {

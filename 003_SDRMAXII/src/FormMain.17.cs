@@ -620,6 +620,7 @@ namespace SDRMAXII
             return meter_thread_go;
         }
 
+        private delegate void MeterUpdateDelegate();
         /// <summary>
         /// Called from the meter thread. It invalidates pbMeter and then posts itself to the UI
         /// thread, where Update forces the pending paint to happen immediately.

@@ -308,6 +308,62 @@ namespace SDRMAXII
         public List<Markers> Marker = new List<Markers>();
         public List<BandRanges> BandRange = new List<BandRanges>();
 
+        /// <summary>
+        /// A marker shown in the PanAdapter, as kept in Markers.txt. freq is in MHz and width in
+        /// Hz. dBm is the held or fixed level, rt_dBm the level of the current frame, and
+        /// screen_x, screen_y and rect are where it was drawn last.
+        /// </summary>
+        public class Markers
+        {
+            public string name;
+            public bool show;
+            public bool locked;
+            public bool fixed_level;
+            public bool peak_hold;
+            public double dBm;
+            public double rt_dBm;
+            public int hang_time;
+            public double freq;
+            public double width;
+            public int screen_x;
+            public int screen_y;
+            public Rectangle rect;
+
+            public Markers(string name, bool show, bool locked, bool fixed_level, double dBm, bool peak_hold, double freq, double width)
+            {
+                this.name = name;
+                this.show = show;
+                this.locked = locked;
+                this.fixed_level = fixed_level;
+                this.dBm = dBm;
+                this.rt_dBm = dBm;
+                this.peak_hold = peak_hold;
+                this.freq = freq;
+                this.width = width;
+                this.screen_x = -1;
+                this.screen_y = -1;
+            }
+        }
+
+        /// <summary>
+        /// A band range from BandRanges.txt, in MHz. A high_freq of -1 marks a single frequency.
+        /// </summary>
+        public class BandRanges
+        {
+            public string name;
+            public bool show;
+            public double low_freq;
+            public double high_freq;
+
+            public BandRanges(string name, bool show, double low_freq, double high_freq)
+            {
+                this.name = name;
+                this.show = show;
+                this.low_freq = low_freq;
+                this.high_freq = high_freq;
+            }
+        }
+
         #endregion
 
         // external spectrum display (Pan Adapter)
@@ -776,6 +832,43 @@ namespace SDRMAXII
         #region User Parameter Variables
 
         public List<Memories> Memory = new List<Memories>();
+
+        /// <summary>
+        /// A stored receiver setting from Memories.txt; freq and spec_center_freq are in Hz.
+        /// </summary>
+        public class Memories
+        {
+            public string category;
+            public string name;
+            public double freq;
+            public ModulationMode modulation_mode;
+            public int filt_low;
+            public int filt_high;
+            public float volume;
+            public bool vfo_locked;
+            public double freq_step_size;
+            public float zoom;
+            public double spec_center_freq;
+            public bool squelch_enabled;
+            public float squelch_level;
+
+            public Memories(string category, string name, double freq, ModulationMode modulation_mode, int filt_low, int filt_high, float volume, bool vfo_locked, double freq_step_size, float zoom, double spec_center_freq, bool squelch_enabled, float squelch_level)
+            {
+                this.category = category;
+                this.name = name;
+                this.freq = freq;
+                this.modulation_mode = modulation_mode;
+                this.filt_low = filt_low;
+                this.filt_high = filt_high;
+                this.volume = volume;
+                this.vfo_locked = vfo_locked;
+                this.freq_step_size = freq_step_size;
+                this.zoom = zoom;
+                this.spec_center_freq = spec_center_freq;
+                this.squelch_enabled = squelch_enabled;
+                this.squelch_level = squelch_level;
+            }
+        }
         public string CurrentMemoryCategory = "";
 
         private float font_size = 6.75f;

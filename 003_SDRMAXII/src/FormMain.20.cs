@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 
 using System.Runtime.CompilerServices;
-using NetworkIO;
-using WaveFile;
 
 namespace SDRMAXII
 {

@@ -1,4 +1,3 @@
-using Networking;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -31,6 +30,12 @@ namespace SDRMAXII
             this.SpectrumGridMaximum = checked(-1 * (this.trackBarPanRange.Value + this.trackBarPanMin.Value));
             this.SpectrumGridMinimum = checked(-1 * this.trackBarPanMin.Value);
             this.trackBarPanRange.Minimum = checked(this.SpectrumGridMinimum - 10);
+        }
+
+        public struct point
+        {
+            public float x;
+            public float y;
         }
 
         /// <summary>

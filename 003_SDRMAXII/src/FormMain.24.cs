@@ -258,6 +258,7 @@ namespace SDRMAXII
             public string ServerVersion { get { return _ServerVersion; } }
             public ServerVersionEvent(string value) { _ServerVersion = value; }
         }
+        public delegate void ServerVersionEventHandler(object sender, ServerVersionEvent e);
 
         public class ServerOSVersionEvent : EventArgs
         {
@@ -265,6 +266,7 @@ namespace SDRMAXII
             public string ServerOSVersion { get { return _ServerOSVersion; } }
             public ServerOSVersionEvent(string value) { _ServerOSVersion = value; }
         }
+        public delegate void ServerOSVersionEventHandler(object sender, ServerOSVersionEvent e);
 
         public class ServerHostAPIEvent : EventArgs
         {
@@ -272,6 +274,7 @@ namespace SDRMAXII
             public string ServerHostAPI { get { return _ServerHostAPI; } }
             public ServerHostAPIEvent(string value) { _ServerHostAPI = value; }
         }
+        public delegate void ServerHostAPIEventHandler(object sender, ServerHostAPIEvent e);
 
         public class QS1REncodeClockFrequencyEvent : EventArgs
         {
@@ -279,6 +282,7 @@ namespace SDRMAXII
             public double QS1REncodeClockFrequency { get { return _QS1REncodeClockFrequency; } }
             public QS1REncodeClockFrequencyEvent(double value) { _QS1REncodeClockFrequency = value; }
         }
+        public delegate void QS1REncodeClockFrequencyEventHandler(object sender, QS1REncodeClockFrequencyEvent e);
 
         public class ServerMeterPortEvent : EventArgs
         {
@@ -286,6 +290,7 @@ namespace SDRMAXII
             public int ServerMeterPort { get { return _ServerMeterPort; } }
             public ServerMeterPortEvent(int value) { _ServerMeterPort = value; }
         }
+        public delegate void ServerMeterPortEventHandler(object sender, ServerMeterPortEvent e);
 
         public class ServerSpecPortEvent : EventArgs
         {
@@ -293,6 +298,7 @@ namespace SDRMAXII
             public int ServerSpecPort { get { return _ServerSpecPort; } }
             public ServerSpecPortEvent(int value) { _ServerSpecPort = value; }
         }
+        public delegate void ServerSpecPortEventHandler(object sender, ServerSpecPortEvent e);
 
         public class ServerAudioPortEvent : EventArgs
         {
@@ -300,6 +306,7 @@ namespace SDRMAXII
             public int ServerAudioPort { get { return _ServerAudioPort; } }
             public ServerAudioPortEvent(int value) { _ServerAudioPort = value; }
         }
+        public delegate void ServerAudioPortEventHandler(object sender, ServerAudioPortEvent e);
 
         public class ServerRunModeEvent : EventArgs
         {
@@ -307,6 +314,7 @@ namespace SDRMAXII
             public bool ServerRunMode { get { return _ServerRunMode; } }
             public ServerRunModeEvent(bool value) { _ServerRunMode = value; }
         }
+        public delegate void ServerRunModeEventHandler(object sender, ServerRunModeEvent e);
 
         public class ServerModulationModeEvent : EventArgs
         {
@@ -314,6 +322,7 @@ namespace SDRMAXII
             public ModulationMode ServerModulationMode { get { return _ServerModulationMode; } }
             public ServerModulationModeEvent(ModulationMode value) { _ServerModulationMode = value; }
         }
+        public delegate void ServerModulationModeEventHandler(object sender, ServerModulationModeEvent e);
 
         public class ServerSpecSampleRateEvent : EventArgs
         {
@@ -321,6 +330,7 @@ namespace SDRMAXII
             public float ServerSpecSampleRate { get { return _ServerSpecSampleRate; } }
             public ServerSpecSampleRateEvent(float value) { _ServerSpecSampleRate = value; }
         }
+        public delegate void ServerSpecSampleRateEventHandler(object sender, ServerSpecSampleRateEvent e);
 
         public class ServerAudioSampleRateEvent : EventArgs
         {
@@ -328,6 +338,7 @@ namespace SDRMAXII
             public float ServerAudioSampleRate { get { return _ServerAudioSampleRate; } }
             public ServerAudioSampleRateEvent(float value) { _ServerAudioSampleRate = value; }
         }
+        public delegate void ServerAudioSampleRateEventHandler(object sender, ServerAudioSampleRateEvent e);
 
         public class ServerSpecBlockSizeEvent : EventArgs
         {
@@ -335,6 +346,7 @@ namespace SDRMAXII
             public int ServerSpecBlockSize { get { return _ServerSpecBlockSize; } }
             public ServerSpecBlockSizeEvent(int value) { _ServerSpecBlockSize = value; }
         }
+        public delegate void ServerSpecBlockSizeEventHandler(object sender, ServerSpecBlockSizeEvent e);
 
         public class ServerSpecBandwidthsEvent : EventArgs
         {
@@ -346,6 +358,7 @@ namespace SDRMAXII
             public float[] ServerSpecBandwidths { get { return _ServerSpecBandwidths; } }
             public ServerSpecBandwidthsEvent(float[] value) { _ServerSpecBandwidths = value; }
         }
+        public delegate void ServerSpecBandwidthsEventHandler(object sender, ServerSpecBandwidthsEvent e);
 
         public class ServerSpecBandwidthIndexEvent : EventArgs
         {
@@ -353,6 +366,7 @@ namespace SDRMAXII
             public int ServerSpecBandwidthIndex { get { return _ServerSpecBandwidthIndex; } }
             public ServerSpecBandwidthIndexEvent(int value) { _ServerSpecBandwidthIndex = value; }
         }
+        public delegate void ServerSpecBandwidthIndexEventHandler(object sender, ServerSpecBandwidthIndexEvent e);
 
         public class ServerAutoDCCorCh0_Event : EventArgs
         {
@@ -360,6 +374,7 @@ namespace SDRMAXII
             public float ServerAutoDCCorCh0 { get { return _ServerAutoDCCorCh0; } }
             public ServerAutoDCCorCh0_Event(float value) { _ServerAutoDCCorCh0 = value; }
         }
+        public delegate void ServerAutoDCCorCh0_EventHandler(object sender, ServerAutoDCCorCh0_Event e);
 
         public class ServerAutoDCCorCh1_Event : EventArgs
         {
@@ -367,6 +382,7 @@ namespace SDRMAXII
             public float ServerAutoDCCorCh1 { get { return _ServerAutoDCCorCh1; } }
             public ServerAutoDCCorCh1_Event(float value) { _ServerAutoDCCorCh1 = value; }
         }
+        public delegate void ServerAutoDCCorCh1_EventHandler(object sender, ServerAutoDCCorCh1_Event e);
 
         public class Server_VFO_Ch0_Event : EventArgs
         {
@@ -374,6 +390,7 @@ namespace SDRMAXII
             public double Server_VFO_Ch0 { get { return _Server_VFO_Ch0; } }
             public Server_VFO_Ch0_Event(double value) { _Server_VFO_Ch0 = value; }
         }
+        public delegate void Server_VFO_Ch0_EventHandler(object sender, Server_VFO_Ch0_Event e);
 
         public class Server_VFO_Ch1_Event : EventArgs
         {
@@ -381,6 +398,7 @@ namespace SDRMAXII
             public double Server_VFO_Ch1 { get { return _Server_VFO_Ch1; } }
             public Server_VFO_Ch1_Event(double value) { _Server_VFO_Ch1 = value; }
         }
+        public delegate void Server_VFO_Ch1_EventHandler(object sender, Server_VFO_Ch1_Event e);
 
         public class Server_VFO_Ch2_Event : EventArgs
         {
@@ -388,6 +406,7 @@ namespace SDRMAXII
             public double Server_VFO_Ch2 { get { return _Server_VFO_Ch2; } }
             public Server_VFO_Ch2_Event(double value) { _Server_VFO_Ch2 = value; }
         }
+        public delegate void Server_VFO_Ch2_EventHandler(object sender, Server_VFO_Ch2_Event e);
 
         public class Server_VFO_Ch3_Event : EventArgs
         {
@@ -395,6 +414,7 @@ namespace SDRMAXII
             public double Server_VFO_Ch3 { get { return _Server_VFO_Ch3; } }
             public Server_VFO_Ch3_Event(double value) { _Server_VFO_Ch3 = value; }
         }
+        public delegate void Server_VFO_Ch3_EventHandler(object sender, Server_VFO_Ch3_Event e);
 
         public class ServerAGCModeEvent : EventArgs
         {
@@ -402,6 +422,7 @@ namespace SDRMAXII
             public AGCType ServerAGCMode { get { return _ServerAGCMode; } }
             public ServerAGCModeEvent(AGCType value) { _ServerAGCMode = value; }
         }
+        public delegate void ServerAGCModeEventHandler(object sender, ServerAGCModeEvent e);
 
         public class ServerAGCMaxGainEvent : EventArgs
         {
@@ -409,6 +430,7 @@ namespace SDRMAXII
             public int ServerAGCMaxGain { get { return _ServerAGCMaxGain; } }
             public ServerAGCMaxGainEvent(int value) { _ServerAGCMaxGain = value; }
         }
+        public delegate void ServerAGCMaxGainEventHandler(object sender, ServerAGCMaxGainEvent e);
 
         public class ServerAGCFixedGainEvent : EventArgs
         {
@@ -416,6 +438,7 @@ namespace SDRMAXII
             public int ServerAGCFixedGain { get { return _ServerAGCFixedGain; } }
             public ServerAGCFixedGainEvent(int value) { _ServerAGCFixedGain = value; }
         }
+        public delegate void ServerAGCFixedGainEventHandler(object sender, ServerAGCFixedGainEvent e);
 
         public class ServerAGCHangTimeEvent : EventArgs
         {
@@ -423,6 +446,7 @@ namespace SDRMAXII
             public float ServerAGCHangTime { get { return _ServerAGCHangTime; } }
             public ServerAGCHangTimeEvent(float value) { _ServerAGCHangTime = value; }
         }
+        public delegate void ServerAGCHangTimeEventHandler(object sender, ServerAGCHangTimeEvent e);
 
         public class ServerAGCSlopeEvent : EventArgs
         {
@@ -430,6 +454,7 @@ namespace SDRMAXII
             public float ServerAGCSlope { get { return _ServerAGCSlope; } }
             public ServerAGCSlopeEvent(float value) { _ServerAGCSlope = value; }
         }
+        public delegate void ServerAGCSlopeEventHandler(object sender, ServerAGCSlopeEvent e);
 
         public class ChangingReceiverEvent : EventArgs
         {
@@ -472,6 +497,7 @@ namespace SDRMAXII
             public bool Mute { get { return _Mute; } }
             public MuteEvent(bool value) { _Mute = value; }
         }
+        public delegate void MuteEventHandler(object sender, MuteEvent e);
 
         public class FilterEvent : EventArgs
         {
@@ -489,6 +515,7 @@ namespace SDRMAXII
                 _FilterLow = newlow;
             }
         }
+        public delegate void FilterEventHandler(object sender, FilterEvent e);
 
         public class CWFreqEvent : EventArgs
         {
@@ -496,6 +523,7 @@ namespace SDRMAXII
             public int CWFreq { get { return _CWFreq; } }
             public CWFreqEvent(int value) { _CWFreq = value; }
         }
+        public delegate void CWFreqEventHandler(object sender, CWFreqEvent e);
 
         public class ModulationModeEvent : EventArgs
         {
@@ -503,6 +531,7 @@ namespace SDRMAXII
             public ModulationMode ModulationMode { get { return _ModulationMode; } }
             public ModulationModeEvent(ModulationMode value) { _ModulationMode = value; }
         }
+        public delegate void ModulationModeEventHandler(object sender, ModulationModeEvent e);
 
         public class SpecCenterFreqEvent : EventArgs
         {
@@ -510,6 +539,7 @@ namespace SDRMAXII
             public double SpecCenterFreq { get { return _SpecCenterFreq; } }
             public SpecCenterFreqEvent(double value) { _SpecCenterFreq = value; }
         }
+        public delegate void SpecCenterFreqEventHandler(object sender, SpecCenterFreqEvent e);
 
         public class RxVFOEvent : EventArgs
         {
@@ -517,6 +547,7 @@ namespace SDRMAXII
             public double RxVFO { get { return _RxVFO; } }
             public RxVFOEvent(double value) { _RxVFO = value; }
         }
+        public delegate void RxVFOEventHandler(object sender, RxVFOEvent e);
 
         /// <summary>
         /// Unlike the other event classes, these are public writable fields, so a handler can
@@ -532,6 +563,7 @@ namespace SDRMAXII
                 bvalue = newbvalue;
             }
         }
+        public delegate void NoiseChangedEventHandler(object sender, NoiseEvent e);
 
         public class NRDelayEvent : EventArgs
         {
@@ -539,6 +571,7 @@ namespace SDRMAXII
             public int NRDelay { get { return _NRDelay; } }
             public NRDelayEvent(int value) { _NRDelay = value; }
         }
+        public delegate void NRDelayEventHandler(object sender, NRDelayEvent e);
 
         public class NRTapsEvent : EventArgs
         {
@@ -546,6 +579,7 @@ namespace SDRMAXII
             public int NRTaps { get { return _NRTaps; } }
             public NRTapsEvent(int value) { _NRTaps = value; }
         }
+        public delegate void NRTapsEventHandler(object sender, NRTapsEvent e);
 
         public class NRGainEvent : EventArgs
         {
@@ -553,6 +587,7 @@ namespace SDRMAXII
             public float NRGain { get { return _NRGain; } }
             public NRGainEvent(float value) { _NRGain = value; }
         }
+        public delegate void NRGainEventHandler(object sender, NRGainEvent e);
 
         public class NRLeakEvent : EventArgs
         {
@@ -560,6 +595,7 @@ namespace SDRMAXII
             public float NRLeak { get { return _NRLeak; } }
             public NRLeakEvent(float value) { _NRLeak = value; }
         }
+        public delegate void NRLeakEventHandler(object sender, NRLeakEvent e);
 
         public class ANFDelayEvent : EventArgs
         {
@@ -567,6 +603,7 @@ namespace SDRMAXII
             public int ANFDelay { get { return _ANFDelay; } }
             public ANFDelayEvent(int value) { _ANFDelay = value; }
         }
+        public delegate void ANFDelayEventHandler(object sender, ANFDelayEvent e);
 
         public class ANFTapsEvent : EventArgs
         {
@@ -574,6 +611,7 @@ namespace SDRMAXII
             public int ANFTaps { get { return _ANFTaps; } }
             public ANFTapsEvent(int value) { _ANFTaps = value; }
         }
+        public delegate void ANFTapsEventHandler(object sender, ANFTapsEvent e);
 
         public class ANFGainEvent : EventArgs
         {
@@ -581,6 +619,7 @@ namespace SDRMAXII
             public float ANFGain { get { return _ANFGain; } }
             public ANFGainEvent(float value) { _ANFGain = value; }
         }
+        public delegate void ANFGainEventHandler(object sender, ANFGainEvent e);
 
         public class ANFLeakEvent : EventArgs
         {
@@ -588,6 +627,7 @@ namespace SDRMAXII
             public float ANFLeak { get { return _ANFLeak; } }
             public ANFLeakEvent(float value) { _ANFLeak = value; }
         }
+        public delegate void ANFLeakEventHandler(object sender, ANFLeakEvent e);
 
         public class AGCModeEvent : EventArgs
         {
@@ -595,6 +635,7 @@ namespace SDRMAXII
             public AGCType AGCMode { get { return _AGCMode; } }
             public AGCModeEvent(AGCType value) { _AGCMode = value; }
         }
+        public delegate void AGCModeEventHandler(object sender, AGCModeEvent e);
 
         public class AGCMaxGainEvent : EventArgs
         {
@@ -602,6 +643,7 @@ namespace SDRMAXII
             public int AGCMaxGain { get { return _AGCMaxGain; } }
             public AGCMaxGainEvent(int value) { _AGCMaxGain = value; }
         }
+        public delegate void AGCMaxGainEventHandler(object sender, AGCMaxGainEvent e);
 
         public class AGCFixedGainEvent : EventArgs
         {
@@ -609,6 +651,7 @@ namespace SDRMAXII
             public int AGCFixedGain { get { return _AGCFixedGain; } }
             public AGCFixedGainEvent(int value) { _AGCFixedGain = value; }
         }
+        public delegate void AGCFixedGainEventHandler(object sender, AGCFixedGainEvent e);
 
         public class AGCHangTimeEvent : EventArgs
         {
@@ -616,6 +659,7 @@ namespace SDRMAXII
             public float AGCHangTime { get { return _AGCHangTime; } }
             public AGCHangTimeEvent(float value) { _AGCHangTime = value; }
         }
+        public delegate void AGCHangTimeEventHandler(object sender, AGCHangTimeEvent e);
 
         public class AGCSlopeEvent : EventArgs
         {
@@ -623,6 +667,7 @@ namespace SDRMAXII
             public float AGCSlope { get { return _AGCSlope; } }
             public AGCSlopeEvent(float value) { _AGCSlope = value; }
         }
+        public delegate void AGCSlopeEventHandler(object sender, AGCSlopeEvent e);
 
         public class RxEqModeEvent : EventArgs
         {
@@ -630,6 +675,7 @@ namespace SDRMAXII
             public bool RxEqMode { get { return myRxEqMode; } }
             public RxEqModeEvent(bool value) { myRxEqMode = value; }
         }
+        public delegate void RxEqModeEventHandler(object sender, RxEqModeEvent e);
 
         public class ADCRandomModeEvent : EventArgs
         {
@@ -637,6 +683,7 @@ namespace SDRMAXII
             public bool ADCRandomMode { get { return myADCRandomMode; } }
             public ADCRandomModeEvent(bool value) { myADCRandomMode = value; }
         }
+        public delegate void ADCRandomModeEventHandler(object sender, ADCRandomModeEvent e);
 
         public class ADCPGAModeEvent : EventArgs
         {
@@ -644,6 +691,7 @@ namespace SDRMAXII
             public bool ADCPGAMode { get { return myADCPGAMode; } }
             public ADCPGAModeEvent(bool value) { myADCPGAMode = value; }
         }
+        public delegate void ADCPGAModeEventHandler(object sender, ADCPGAModeEvent e);
 
         public class SpectrumSmoothingEvent : EventArgs
         {
@@ -651,6 +699,7 @@ namespace SDRMAXII
             public bool SpectrumSmoothing { get { return _SpectrumSmoothing; } }
             public SpectrumSmoothingEvent(bool value) { _SpectrumSmoothing = value; }
         }
+        public delegate void SpectrumSmoothingEventHandler(object sender, SpectrumSmoothingEvent e);
 
         public class SpectrumSmoothingValueEvent : EventArgs
         {
@@ -658,6 +707,7 @@ namespace SDRMAXII
             public float SpectrumSmoothingValue { get { return _SpectrumSmoothingValue; } }
             public SpectrumSmoothingValueEvent(float value) { _SpectrumSmoothingValue = value; }
         }
+        public delegate void SpectrumSmoothingValueEventHandler(object sender, SpectrumSmoothingValueEvent e);
 
         public class MainVolumeLeftEvent : EventArgs
         {
@@ -665,6 +715,7 @@ namespace SDRMAXII
             public float MainVolumeLeft { get { return _MainVolumeLeft; } }
             public MainVolumeLeftEvent(float value) { _MainVolumeLeft = value; }
         }
+        public delegate void MainVolumeLeftEventHandler(object sender, MainVolumeLeftEvent e);
 
         public class MainVolumeRightEvent : EventArgs
         {
@@ -672,6 +723,7 @@ namespace SDRMAXII
             public float MainVolumeRight { get { return _MainVolumeRight; } }
             public MainVolumeRightEvent(float value) { _MainVolumeRight = value; }
         }
+        public delegate void MainVolumeRightEventHandler(object sender, MainVolumeRightEvent e);
 
         public class ColourScaleEvent : EventArgs
         {
@@ -679,6 +731,7 @@ namespace SDRMAXII
             public int ColourScale { get { return _ColourScale; } }
             public ColourScaleEvent(int value) { _ColourScale = value; }
         }
+        public delegate void ColourScaleEventHandler(object sender, ColourScaleEvent e);
 
         public class ZoomEvent : EventArgs
         {
@@ -686,6 +739,7 @@ namespace SDRMAXII
             public float Zoom { get { return _Zoom; } }
             public ZoomEvent(float value) { _Zoom = value; }
         }
+        public delegate void ZoomEventHandler(object sender, ZoomEvent e);
 
         public class WheelTuneIndexEvent : EventArgs
         {
@@ -693,6 +747,7 @@ namespace SDRMAXII
             public int WheelTuneIndex { get { return myWheelTuneIndex; } }
             public WheelTuneIndexEvent(int value) { myWheelTuneIndex = value; }
         }
+        public delegate void WheelTuneIndexEventHandler(object sender, WheelTuneIndexEvent e);
 
         public class WaterfallThresholdHighEvent : EventArgs
         {
@@ -700,6 +755,7 @@ namespace SDRMAXII
             public int WaterfallThresholdHigh { get { return _WaterfallThresholdHigh; } }
             public WaterfallThresholdHighEvent(int value) { _WaterfallThresholdHigh = value; }
         }
+        public delegate void WaterfallThresholdHighEventHandler(object sender, WaterfallThresholdHighEvent e);
 
         public class WaterfallThresholdLowEvent : EventArgs
         {
@@ -707,6 +763,7 @@ namespace SDRMAXII
             public int WaterfallThresholdLow { get { return _WaterfallThresholdLow; } }
             public WaterfallThresholdLowEvent(int value) { _WaterfallThresholdLow = value; }
         }
+        public delegate void WaterfallThresholdLowEventHandler(object sender, WaterfallThresholdLowEvent e);
 
         public class SpectrumGridMinimumEvent : EventArgs
         {
@@ -714,6 +771,7 @@ namespace SDRMAXII
             public int SpectrumGridMinimum { get { return _SpectrumGridMinimum; } }
             public SpectrumGridMinimumEvent(int value) { _SpectrumGridMinimum = value; }
         }
+        public delegate void SpectrumGridMinimumEventHandler(object sender, SpectrumGridMinimumEvent e);
 
         public class SpectrumGridMaximumEvent : EventArgs
         {
@@ -721,6 +779,7 @@ namespace SDRMAXII
             public int SpectrumGridMaximum { get { return _SpectrumGridMaximum; } }
             public SpectrumGridMaximumEvent(int value) { _SpectrumGridMaximum = value; }
         }
+        public delegate void SpectrumGridMaximumEventHandler(object sender, SpectrumGridMaximumEvent e);
 
         public class SpectrumGridStepSizeEvent : EventArgs
         {
@@ -728,6 +787,7 @@ namespace SDRMAXII
             public int SpectrumGridStepSize { get { return _SpectrumGridStepSize; } }
             public SpectrumGridStepSizeEvent(int value) { _SpectrumGridStepSize = value; }
         }
+        public delegate void SpectrumGridStepSizeEventHandler(object sender, SpectrumGridStepSizeEvent e);
 
         public class ServerIPAddressEvent : EventArgs
         {
@@ -735,6 +795,7 @@ namespace SDRMAXII
             public string ServerIPAddress { get { return myServerIPAddress; } }
             public ServerIPAddressEvent(string value) { myServerIPAddress = value; }
         }
+        public delegate void ServerIPAddressEventHandler(object sender, ServerIPAddressEvent e);
 
         public class ServerControlPortEvent : EventArgs
         {
@@ -742,6 +803,7 @@ namespace SDRMAXII
             public int ServerControlPort { get { return myControlPort; } }
             public ServerControlPortEvent(int value) { myControlPort = value; }
         }
+        public delegate void ServerControlPortEventHandler(object sender, ServerControlPortEvent e);
 
         public class LocalIPAddressEvent : EventArgs
         {
@@ -749,6 +811,7 @@ namespace SDRMAXII
             public string LocalIPAddress { get { return _LocalIPAddress; } }
             public LocalIPAddressEvent(string value) { _LocalIPAddress = value; }
         }
+        public delegate void LocalIPAddressEventHandler(object sender, LocalIPAddressEvent e);
 
         public class FirmwareFilenameEvent : EventArgs
         {
@@ -756,6 +819,7 @@ namespace SDRMAXII
             public string FirmwareFilename { get { return myFirmwareFilename; } }
             public FirmwareFilenameEvent(string value) { myFirmwareFilename = value; }
         }
+        public delegate void FirmwareFilenameEventHandler(object sender, FirmwareFilenameEvent e);
 
         public class FPGAFilenameEvent : EventArgs
         {
@@ -763,6 +827,7 @@ namespace SDRMAXII
             public string FPGAFilename { get { return myFPGAFilename; } }
             public FPGAFilenameEvent(string value) { myFPGAFilename = value; }
         }
+        public delegate void FPGAFilenameEventHandler(object sender, FPGAFilenameEvent e);
 
         public class ShadedBackGroundEvent : EventArgs
         {
@@ -770,6 +835,7 @@ namespace SDRMAXII
             public bool ShadedBackGround { get { return _ShadedBackGround; } }
             public ShadedBackGroundEvent(bool value) { _ShadedBackGround = value; }
         }
+        public delegate void ShadedBackGroundEventHandler(object sender, ShadedBackGroundEvent e);
 
         public class PeakHoldEvent : EventArgs
         {
@@ -777,6 +843,7 @@ namespace SDRMAXII
             public bool PeakHold { get { return myPeakHold; } }
             public PeakHoldEvent(bool value) { myPeakHold = value; }
         }
+        public delegate void PeakHoldEventHandler(object sender, PeakHoldEvent e);
 
         public class PeakHoldTimeEvent : EventArgs
         {
@@ -784,6 +851,7 @@ namespace SDRMAXII
             public int PeakHoldTime { get { return _PeakHoldTime; } }
             public PeakHoldTimeEvent(int value) { _PeakHoldTime = value; }
         }
+        public delegate void PeakHoldTimeEventHandler(object sender, PeakHoldTimeEvent e);
 
         public class AutoScrollInertiaOnEvent : EventArgs
         {
@@ -791,6 +859,7 @@ namespace SDRMAXII
             public bool AutoScrollInertiaOn { get { return myAutoScrollInertiaOn; } }
             public AutoScrollInertiaOnEvent(bool value) { myAutoScrollInertiaOn = value; }
         }
+        public delegate void AutoScrollInertiaOnEventHandler(object sender, AutoScrollInertiaOnEvent e);
 
         public class VariTuneOnEvent : EventArgs
         {
@@ -798,6 +867,7 @@ namespace SDRMAXII
             public bool VariTuneOn { get { return myVariTuneOn; } }
             public VariTuneOnEvent(bool value) { myVariTuneOn = value; }
         }
+        public delegate void VariTuneOnEventHandler(object sender, VariTuneOnEvent e);
 
         public class AutoThresholdOnEvent : EventArgs
         {
@@ -805,6 +875,7 @@ namespace SDRMAXII
             public bool AutoThresholdOn { get { return myAutoThresholdOn; } }
             public AutoThresholdOnEvent(bool value) { myAutoThresholdOn = value; }
         }
+        public delegate void AutoThresholdOnEventHandler(object sender, AutoThresholdOnEvent e);
 
         public class NoiseFloorFilterEvent : EventArgs
         {
@@ -812,6 +883,7 @@ namespace SDRMAXII
             public bool NoiseFloorFilter { get { return myNoiseFloorFilter; } }
             public NoiseFloorFilterEvent(bool value) { myNoiseFloorFilter = value; }
         }
+        public delegate void NoiseFloorFilterEventHandler(object sender, NoiseFloorFilterEvent e);
 
         public class SquelchEnabledEvent : EventArgs
         {
@@ -819,6 +891,7 @@ namespace SDRMAXII
             public bool SquelchEnabled { get { return _SquelchEnabled; } }
             public SquelchEnabledEvent(bool value) { _SquelchEnabled = value; }
         }
+        public delegate void SquelchEnabledEventHandler(object sender, SquelchEnabledEvent e);
 
         public class SquelchLevelEvent : EventArgs
         {
@@ -826,6 +899,7 @@ namespace SDRMAXII
             public float SquelchLevel { get { return _SquelchLevel; } }
             public SquelchLevelEvent(float value) { _SquelchLevel = value; }
         }
+        public delegate void SquelchLevelEventHandler(object sender, SquelchLevelEvent e);
 
         public class SpectrumAverageCountEvent : EventArgs
         {
@@ -833,6 +907,7 @@ namespace SDRMAXII
             public int SpectrumAverageCount { get { return _SpectrumAverageCount; } }
             public SpectrumAverageCountEvent(int value) { _SpectrumAverageCount = value; }
         }
+        public delegate void SpectrumAverageCountEventHandler(object sender, SpectrumAverageCountEvent e);
 
         public class WaterfallAverageCountEvent : EventArgs
         {
@@ -840,5 +915,254 @@ namespace SDRMAXII
             public int WaterfallAverageCount { get { return _WaterfallAverageCount; } }
             public WaterfallAverageCountEvent(int value) { _WaterfallAverageCount = value; }
         }
+        public delegate void WaterfallAverageCountEventHandler(object sender, WaterfallAverageCountEvent e);
+
+        public class MeterUpdateRateEvent : EventArgs
+        {
+            private int _MeterUpdateRate;
+            public int MeterUpdateRate { get { return _MeterUpdateRate; } }
+            public MeterUpdateRateEvent(int value) { _MeterUpdateRate = value; }
+        }
+        public delegate void MeterUpdateRateEventHandler(object sender, MeterUpdateRateEvent e);
+
+        public class MeterAverageCountEvent : EventArgs
+        {
+            private int _MeterAverageCount;
+            public int MeterAverageCount { get { return _MeterAverageCount; } }
+            public MeterAverageCountEvent(int value) { _MeterAverageCount = value; }
+        }
+        public delegate void MeterAverageCountEventHandler(object sender, MeterAverageCountEvent e);
+
+        public class SpectrumUpdateRateEvent : EventArgs
+        {
+            private int _SpectrumUpdateRate;
+            public int SpectrumUpdateRate { get { return _SpectrumUpdateRate; } }
+            public SpectrumUpdateRateEvent(int value) { _SpectrumUpdateRate = value; }
+        }
+        public delegate void SpectrumUpdateRateEventHandler(object sender, SpectrumUpdateRateEvent e);
+
+        public class NB1ThresholdEvent : EventArgs
+        {
+            private int _NB1Threshold;
+            public int NB1Threshold { get { return _NB1Threshold; } }
+            public NB1ThresholdEvent(int value) { _NB1Threshold = value; }
+        }
+        public delegate void NB1ThresholdEventHandler(object sender, NB1ThresholdEvent e);
+
+        public class NB2ThresholdEvent : EventArgs
+        {
+            private int _NB2Threshold;
+            public int NB2Threshold { get { return _NB2Threshold; } }
+            public NB2ThresholdEvent(int value) { _NB2Threshold = value; }
+        }
+        public delegate void NB2ThresholdEventHandler(object sender, NB2ThresholdEvent e);
+
+        public class BaseFrequencyEvent : EventArgs
+        {
+            private double _BaseFrequency;
+            public double BaseFrequency { get { return _BaseFrequency; } }
+            public BaseFrequencyEvent(double value) { _BaseFrequency = value; }
+        }
+        public delegate void BaseFrequencyEventHandler(object sender, BaseFrequencyEvent e);
+
+        public class Auto_AM_SAM_Event : EventArgs
+        {
+            private bool _Auto_AM_SAM;
+            public bool Auto_AM_SAM { get { return _Auto_AM_SAM; } }
+            public Auto_AM_SAM_Event(bool value) { _Auto_AM_SAM = value; }
+        }
+        public delegate void Auto_AM_SAM_EventHandler(object sender, Auto_AM_SAM_Event e);
+
+        public class WaterfallAutoBrightnessEvent : EventArgs
+        {
+            private float _WaterfallAutoBrightness;
+            public float WaterfallAutoBrightness { get { return _WaterfallAutoBrightness; } }
+            public WaterfallAutoBrightnessEvent(float value) { _WaterfallAutoBrightness = value; }
+        }
+        public delegate void WaterfallAutoBrightnessEventHandler(object sender, WaterfallAutoBrightnessEvent e);
+
+        public class WaterfallAutoContrastEvent : EventArgs
+        {
+            private float _WaterfallAutoContrast;
+            public float WaterfallAutoContrast { get { return _WaterfallAutoContrast; } }
+            public WaterfallAutoContrastEvent(float value) { _WaterfallAutoContrast = value; }
+        }
+        public delegate void WaterfallAutoContrastEventHandler(object sender, WaterfallAutoContrastEvent e);
+
+        public class ShowBandMarkersEvent : EventArgs
+        {
+            private bool _ShowBandMarkers;
+            public bool ShowBandMarkers { get { return _ShowBandMarkers; } }
+            public ShowBandMarkersEvent(bool value) { _ShowBandMarkers = value; }
+        }
+        public delegate void ShowBandMarkersEventHandler(object sender, ShowBandMarkersEvent e);
+
+        public class ShowOtherRxsEvent : EventArgs
+        {
+            private bool _ShowOtherRxs;
+            public bool ShowOtherRxs { get { return _ShowOtherRxs; } }
+            public ShowOtherRxsEvent(bool value) { _ShowOtherRxs = value; }
+        }
+        public delegate void ShowOtherRxsEventHandler(object sender, ShowOtherRxsEvent e);
+
+        public class SMeterModeEvent : EventArgs
+        {
+            private SMeterMode _SMeterMode;
+            public SMeterMode SMeterMode { get { return _SMeterMode; } }
+            public SMeterModeEvent(SMeterMode value) { _SMeterMode = value; }
+        }
+        public delegate void SMeterModeEventHandler(object sender, SMeterModeEvent e);
+
+        public class SMeterColourModeEvent : EventArgs
+        {
+            private SMeterColourMode _SMeterColourMode;
+            public SMeterColourMode SMeterColourMode { get { return _SMeterColourMode; } }
+            public SMeterColourModeEvent(SMeterColourMode value) { _SMeterColourMode = value; }
+        }
+        public delegate void SMeterColourModeEventHandler(object sender, SMeterColourModeEvent e);
+
+        public class SpecAntiAliasEvent : EventArgs
+        {
+            private bool _SpecAntiAlias;
+            public bool SpecAntiAlias { get { return _SpecAntiAlias; } }
+            public SpecAntiAliasEvent(bool value) { _SpecAntiAlias = value; }
+        }
+        public delegate void SpecAntiAliasEventHandler(object sender, SpecAntiAliasEvent e);
+
+        public class VFOLockEvent : EventArgs
+        {
+            private bool _VFOLock;
+            public bool VFOLock { get { return _VFOLock; } }
+            public VFOLockEvent(bool value) { _VFOLock = value; }
+        }
+        public delegate void VFOLockEventHandler(object sender, VFOLockEvent e);
+
+        public class ServCmdWindowScrollEvent : EventArgs
+        {
+            private bool _ServCmdWindowScroll;
+            public bool ServCmdWindowScroll { get { return _ServCmdWindowScroll; } }
+            public ServCmdWindowScrollEvent(bool value) { _ServCmdWindowScroll = value; }
+        }
+        public delegate void ServCmdWindowScrollEventHandler(object sender, ServCmdWindowScrollEvent e);
+
+        public class MouseWheel_ModeEvent : EventArgs
+        {
+            private MouseWheelMode _MouseWheel_Mode;
+            public MouseWheelMode MouseWheel_Mode { get { return _MouseWheel_Mode; } }
+            public MouseWheel_ModeEvent(MouseWheelMode value) { _MouseWheel_Mode = value; }
+        }
+        public delegate void MouseWheel_ModeEventHandler(object sender, MouseWheel_ModeEvent e);
+
+        public class PanaGridContrastEvent : EventArgs
+        {
+            private int _PanaGridContrast;
+            public int PanaGridContrast { get { return _PanaGridContrast; } }
+            public PanaGridContrastEvent(int value) { _PanaGridContrast = value; }
+        }
+        public delegate void PanaGridContrastEventHandler(object sender, PanaGridContrastEvent e);
+
+        public class ShowNoiseFloorEvent : EventArgs
+        {
+            private bool _ShowNoiseFloor;
+            public bool ShowNoiseFloor { get { return _ShowNoiseFloor; } }
+            public ShowNoiseFloorEvent(bool value) { _ShowNoiseFloor = value; }
+        }
+        public delegate void ShowNoiseFloorEventHandler(object sender, ShowNoiseFloorEvent e);
+
+        public class VFODragSnapEvent : EventArgs
+        {
+            private bool _VFODragSnap;
+            public bool VFODragSnap { get { return _VFODragSnap; } }
+            public VFODragSnapEvent(bool value) { _VFODragSnap = value; }
+        }
+        public delegate void VFODragSnapEventHandler(object sender, VFODragSnapEvent e);
+
+        public class StartLocalServerOnRunEvent : EventArgs
+        {
+            private bool _StartLocalServerOnRun;
+            public bool StartLocalServerOnRun { get { return _StartLocalServerOnRun; } }
+            public StartLocalServerOnRunEvent(bool value) { _StartLocalServerOnRun = value; }
+        }
+        public delegate void StartLocalServerOnRunEventHandler(object sender, StartLocalServerOnRunEvent e);
+
+        public class CloseServerOnExitEvent : EventArgs
+        {
+            private bool _CloseServerOnExit;
+            public bool CloseServerOnExit { get { return _CloseServerOnExit; } }
+            public CloseServerOnExitEvent(bool value) { _CloseServerOnExit = value; }
+        }
+        public delegate void CloseServerOnExitEventHandler(object sender, CloseServerOnExitEvent e);
+
+        public class ClickTuneCenterEvent : EventArgs
+        {
+            private bool _ClickTuneCenter;
+            public bool ClickTuneCenter { get { return _ClickTuneCenter; } }
+            public ClickTuneCenterEvent(bool value) { _ClickTuneCenter = value; }
+        }
+        public delegate void ClickTuneCenterEventHandler(object sender, ClickTuneCenterEvent e);
+
+        public class ShowPanAdapterWidthEvent : EventArgs
+        {
+            private bool _ShowPanAdapterWidth;
+            public bool ShowPanAdapterWidth { get { return _ShowPanAdapterWidth; } }
+            public ShowPanAdapterWidthEvent(bool value) { _ShowPanAdapterWidth = value; }
+        }
+        public delegate void ShowPanAdapterWidthEventHandler(object sender, ShowPanAdapterWidthEvent e);
+
+        public class ShowMarkersEvent : EventArgs
+        {
+            private bool _ShowMarkers;
+            public bool ShowMarkers { get { return _ShowMarkers; } }
+            public ShowMarkersEvent(bool value) { _ShowMarkers = value; }
+        }
+        public delegate void ShowMarkersEventHandler(object sender, ShowMarkersEvent e);
+
+        public class FreqInvertEvent : EventArgs
+        {
+            private bool _FreqInvert;
+            public bool FreqInvert { get { return _FreqInvert; } }
+            public FreqInvertEvent(bool value) { _FreqInvert = value; }
+        }
+        public delegate void FreqInvertEventHandler(object sender, FreqInvertEvent e);
+
+        public class SidebandInvertEvent : EventArgs
+        {
+            private bool _SidebandInvert;
+            public bool SidebandInvert { get { return _SidebandInvert; } }
+            public SidebandInvertEvent(bool value) { _SidebandInvert = value; }
+        }
+        public delegate void SidebandInvertEventHandler(object sender, SidebandInvertEvent e);
+
+        public class GammaBoostEvent : EventArgs
+        {
+            private bool _GammaBoost;
+            public bool GammaBoost { get { return _GammaBoost; } }
+            public GammaBoostEvent(bool value) { _GammaBoost = value; }
+        }
+        public delegate void GammaBoostEventHandler(object sender, GammaBoostEvent e);
+
+        public class UTCDateTimeEvent : EventArgs
+        {
+            private bool _UTCDateTime;
+            public bool UTCDateTime { get { return _UTCDateTime; } }
+            public UTCDateTimeEvent(bool value) { _UTCDateTime = value; }
+        }
+        public delegate void UTCDateTimeEventHandler(object sender, UTCDateTimeEvent e);
+
+        public class WaterfallDateTimeScaleEvent : EventArgs
+        {
+            private bool _WaterfallDateTimeScale;
+            public bool WaterfallDateTimeScale { get { return _WaterfallDateTimeScale; } }
+            public WaterfallDateTimeScaleEvent(bool value) { _WaterfallDateTimeScale = value; }
+        }
+        public delegate void WaterfallDateTimeScaleEventHandler(object sender, WaterfallDateTimeScaleEvent e);
+
+        public class SpectrumLineColourEvent : EventArgs
+        {
+            private System.Drawing.Color _SpectrumLineColour;
+            public System.Drawing.Color SpectrumLineColour { get { return _SpectrumLineColour; } }
+            public SpectrumLineColourEvent(System.Drawing.Color value) { _SpectrumLineColour = value; }
+        }
+        public delegate void SpectrumLineColourEventHandler(object sender, SpectrumLineColourEvent e);
     }
 }

@@ -483,6 +483,7 @@ namespace SDRMAXII
         }
 
 
+        private delegate void Clock_AM_2_SAM_Delegate();
         /// <summary>
         /// The clock thread calls this, and the form can only be changed on the UI thread.
         /// BeginInvoke queues the call there without blocking the clock thread.

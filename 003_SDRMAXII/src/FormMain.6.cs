@@ -191,6 +191,7 @@ namespace SDRMAXII
             }
         }
 
+        private delegate void AutoScrollSetSpecFreqDelegate(double freq);
         /// <summary>
         /// Sets the spectrum centre from any thread by marshalling to the UI thread. If the value
         /// does not change after rounding, the centre has reached a limit, so auto scroll stops.
@@ -212,6 +213,7 @@ namespace SDRMAXII
             }
         }
 
+        private delegate void AutoScrollSetFreq2Delegate(double freq);
         /// <summary>
         /// Moves the RX VFO by keyboard speed. The stored VFO offset is added back first. The
         /// spectrum is re-centred only when the VFO comes within 90% of the half display span of
@@ -246,6 +248,7 @@ namespace SDRMAXII
             }
         }
 
+        private delegate void AutoScrollSetFreqDelegate(double freq);
         /// <summary>
         /// Scrolls by inertia. The centre moves and the VFO follows it at its stored offset, unless
         /// the VFO is locked. When the centre does not change, scrolling stops.
@@ -272,6 +275,7 @@ namespace SDRMAXII
             }
         }
 
+        private delegate void AutoScrollDebugDelegate();
         /// <summary>
         /// This marshals to the UI thread with no action in either branch.
         /// </summary>

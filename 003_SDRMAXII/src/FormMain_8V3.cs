@@ -839,6 +839,7 @@ namespace SDRMAXII
             }
         }
 
+        private delegate void FormOnCloseDelegate(object sender);
         public void FormOnClose(object sender)
         {
             if (sender == null) return;

@@ -1,0 +1,211 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SDRMAXII.Tests
+{
+    /// <summary>
+    /// FormMain is made as Program makes it and loaded, but not shown: Shown asks "Could not
+    /// connect to server" in a modal box when no server answers, and starts the display threads.
+    /// The client keeps its files in Application.StartupPath (under xunit.console, the runner's
+    /// folder), so each test puts the shipped data files and its settings there, pointed at a
+    /// local port where nothing answers, and puts back what was there before.
+    /// </summary>
+    public class FormMainTests : IDisposable
+    {
+        static readonly string ExeDir = Path.GetDirectoryName(typeof(FormMain).Assembly.Location);
+        readonly string dir = Application.StartupPath;
+        readonly string kept = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        readonly UdpClient silentServer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+        readonly string settingsFile = Application.StartupPath + @"\" + Global.xml_config_filename;
+        readonly string[] files;
+
+        public FormMainTests()
+        {
+            bool apart = Path.GetFullPath(dir).TrimEnd('/') != Path.GetFullPath(ExeDir).TrimEnd('/');
+            files = apart ? new[] { Global.xml_config_filename, "error.txt", "BandRanges.txt", "Markers.txt" }
+                          : new[] { Global.xml_config_filename, "error.txt" };
+            Directory.CreateDirectory(kept);
+            foreach (string f in files)
+                if (File.Exists(Path.Combine(dir, f))) File.Move(Path.Combine(dir, f), Path.Combine(kept, f));
+            if (apart)
+                foreach (string f in new[] { "BandRanges.txt", "Markers.txt" })
+                    File.Copy(Path.Combine(ExeDir, f), Path.Combine(dir, f));
+            var gls = new GUILocalSettings();
+            gls.ServerIPAddress = "127.0.0.1";
+            gls.ServerControlPort = ((IPEndPoint)silentServer.Client.LocalEndPoint).Port;
+            gls.CloseServerOnExit = false;
+            new GUIConfigurationSerialization().SerializeState(gls, settingsFile);
+        }
+
+        public void Dispose()
+        {
+            silentServer.Close();
+            foreach (string f in files)
+            {
+                File.Delete(Path.Combine(dir, f));
+                if (File.Exists(Path.Combine(kept, f))) File.Move(Path.Combine(kept, f), Path.Combine(dir, f));
+            }
+            Directory.Delete(kept, true);
+        }
+
+        static T Get<T>(FormMain form, string field)
+        {
+            return (T)typeof(FormMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        static void Call(FormMain form, string method, params object[] args)
+        {
+            typeof(FormMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+
+        static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        static FormMain Start()
+        {
+            var form = new FormMain();
+            IntPtr window = form.Handle;
+            // Load: band ranges, markers, memories, the server ping and the saved receivers
+            typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+            return form;
+        }
+
+        /// <summary>The stacking that ArrangePanels and SetCenterDividerPos keep.</summary>
+        static void AssertStacked(FormMain form)
+        {
+            Panel main = Get<Panel>(form, "MainPanel");
+            PictureBox pana = Get<PictureBox>(form, "pbPana"), center = Get<PictureBox>(form, "pbCenter");
+            PictureBox water = Get<PictureBox>(form, "pbWater"), bottom = Get<PictureBox>(form, "pbBottom");
+            Assert.Equal(Get<PictureBox>(form, "pbTitleBar").Height, main.Top);
+            Assert.Equal(form.ClientSize.Width - 6, main.Width);
+            Assert.Equal(form.ClientSize.Height - 3, main.Bottom);
+            Assert.Equal(Get<Panel>(form, "MainPanel1").Bottom, pana.Top);
+            Assert.Equal(pana.Bottom, center.Top);
+            Assert.Equal(center.Bottom, water.Top);
+            Assert.Equal(bottom.Top, water.Bottom);
+            Assert.Equal(main.Height, bottom.Bottom);
+            foreach (Control c in new Control[] { pana, center, water, bottom })
+                Assert.Equal(main.Width, c.Right);
+            Assert.Equal(pana.Width - 25, Get<TrackBar>(form, "trackBarPanRange").Left);
+            Assert.Equal(center.Location, Get<Button>(form, "CenterUpDownButton").Location);
+        }
+
+        [Fact]
+        public void MainWindowBuildsAndLaysOut()
+        {
+            using (FormMain form = Start())
+            {
+                AssertStacked(form);
+                Assert.Equal(24, form.BandRange.Count);     // BandRanges.txt beside the exe
+                Assert.Equal(26, Get<ContextMenuStrip>(form, "ContextMenuStripBandRange").Items.Count);
+
+                form.ClientSize = new Size(1200, 860);
+                AssertStacked(form);
+
+                // Narrower than both top panels side by side: the button panel moves above.
+                form.Width = Get<int>(form, "DisplayMode1_MinimumWidth") - 100;
+                Call(form, "ArrangePanels");
+                Panel panel1 = Get<Panel>(form, "MainPanel1"), panel2 = Get<Panel>(form, "MainPanel2");
+                Assert.Equal(panel2.Bottom, panel1.Top);
+                Assert.Equal(Get<Panel>(form, "MainPanel").Width, panel2.Width);
+                AssertStacked(form);
+
+                // The divider stops where the panadapter and the waterfall keep their minimum heights.
+                PictureBox pana = Get<PictureBox>(form, "pbPana"), water = Get<PictureBox>(form, "pbWater");
+                Call(form, "SetCenterDividerPos", 0);
+                Assert.True(pana.MinimumSize.Height > 0);
+                Assert.Equal(pana.MinimumSize.Height, pana.Height);
+                Call(form, "SetCenterDividerPos", 5000);
+                Assert.True(water.MinimumSize.Height > 0);
+                Assert.Equal(water.MinimumSize.Height, water.Height);
+                AssertStacked(form);
+            }
+        }
+
+        [Fact]
+        public void EachToolWindowCheckBoxOpensAndClosesItsWindow()
+        {
+            using (FormMain form = Start())
+            {
+                foreach (var pair in new[] { "DisplaySettingsCheckBox:DispSettingsForm", "ModulationModeCheckBox:ModModeForm",
+                    "FilterSettingsCheckBox:FilterSettingsForm", "ServerCommandLineCheckBox:ServerCmdLineForm",
+                    "AGCSettingsCheckBox:AGCSettingsForm", "QS1RSettingsCheckBox:QS1RSettingsForm", "BandSettingCheckBox:BandSettingForm",
+                    "KeypadCheckBox:KeypadEntryForm", "ServerSettingsCheckBox:ServerSettingsForm",
+                    "AudioOscilloscopeCheckBox:AudioOscilloForm", "CAT_Form_Enable:CatForm" })
+                {
+                    string[] names = pair.Split(':');
+                    CheckBox box = Get<CheckBox>(form, names[0]);
+                    Click(box);
+                    Assert.True(box.Checked, names[0]);
+                    Assert.True(Get<Form>(form, names[1]).Visible, names[1]);
+                    Click(box);
+                    Application.DoEvents();
+                    Assert.False(box.Checked, names[0]);
+                    Form window = Get<Form>(form, names[1]);
+                    Assert.True(window == null || !window.Visible, names[1]);
+                }
+            }
+        }
+
+        [Fact]
+        public void MarkersAndMemoriesComeBackFromTheirFiles()
+        {
+            string markers = Path.Combine(kept, "m.txt"), memories = Path.Combine(kept, "mem.txt");
+            using (FormMain form = new FormMain())
+            {
+                Assert.Equal(3, form.LoadMarkerFile(Path.Combine(ExeDir, "Markers.txt")));
+
+                form.Marker.Clear();
+                form.Marker.Add(new FormMain.Markers("FT8 40m", true, true, false, -73.5, true, 7.074, 2500));
+                form.Marker.Add(new FormMain.Markers("Beacon", false, false, true, -101, false, 14.1, 0));
+                Assert.Equal(0, form.SaveMarkerFile(markers));
+                form.Marker.Clear();
+                Assert.Equal(2, form.LoadMarkerFile(markers));
+                FormMain.Markers a = form.Marker[0], b = form.Marker[1];
+                Assert.Equal(("FT8 40m", true, true, false, -73.5, true, 7.074, 2500.0), (a.name, a.show, a.locked, a.fixed_level, a.dBm, a.peak_hold, a.freq, a.width));
+                Assert.Equal(("Beacon", false, false, true, -101.0, false, 14.1, 0.0), (b.name, b.show, b.locked, b.fixed_level, b.dBm, b.peak_hold, b.freq, b.width));
+
+                form.Memory.Clear();
+                form.Memory.Add(new FormMain.Memories("Ham", "FT8", 7074000, ModulationMode.USB, 100, 2800, 0.3f, false, 1000, 1, 7074000, false, -90));
+                form.Memory.Add(new FormMain.Memories("Broadcast", "BBC", 9410000, ModulationMode.SAM, -4000, 4000, 0.5f, true, 5000, 2, 9400000, true, -75.5f));
+                Assert.Equal(0, form.SaveMemoriesFile(memories));
+                form.Memory.Clear();
+                Assert.Equal(2, form.LoadMemoriesFile(memories));
+                FormMain.Memories m = form.Memory.Find(x => x.name == "BBC");
+                Assert.Equal(("Broadcast", 9410000.0, ModulationMode.SAM, -4000, 4000, 0.5f, true, 5000.0, 2f, 9400000.0, true, -75.5f),
+                    (m.category, m.freq, m.modulation_mode, m.filt_low, m.filt_high, m.volume, m.vfo_locked, m.freq_step_size, m.zoom, m.spec_center_freq, m.squelch_enabled, m.squelch_level));
+                Assert.Equal(ModulationMode.USB, form.Memory.Find(x => x.name == "FT8").modulation_mode);
+            }
+        }
+
+        [Fact]
+        public void SavedSettingsComeBackOnTheNextStart()
+        {
+            using (FormMain form = Start())
+            {
+                form.Bounds = new Rectangle(40, 30, 1100, 760);
+                form.SMeterColourMode = SMeterColourMode.Green;
+                form.CWFreq = 650;
+                form.Receiver[3].rx_vfo = 7074000;
+                form.Receiver[3].modulation_mode = ModulationMode.LSB;
+                Call(form, "SaveSettings", settingsFile);
+            }
+            using (FormMain form = Start())
+            {
+                Assert.Equal(new Rectangle(40, 30, 1100, 760), form.Bounds);
+                Assert.Equal(SMeterColourMode.Green, form.SMeterColourMode);
+                Assert.Equal(650, form.CWFreq);
+                Assert.Equal(7074000, form.Receiver[3].rx_vfo);
+                Assert.Equal(ModulationMode.LSB, form.Receiver[3].modulation_mode);
+            }
+        }
+    }
+}
