@@ -665,7 +665,7 @@ namespace SDRMAXII
 							// cleared just for that call because the RxVFO setter returns early
 							// while locked. The lock is restored afterwards, so the caller's lock
 							// state is unchanged.
-							SendFilter(_MainRxFilterLow + _CWFreq, _MainRxFilterHigh + _CWFreq, false);
+							SendFilter(_MainRxFilterHigh + _CWFreq, _MainRxFilterLow + _CWFreq, false);
 							bool vFOLock = _VFOLock;
 							_VFOLock = false;
 							RxVFO = _RxVFO;

@@ -21,6 +21,9 @@ namespace SDRMAXII
 
                 _AGCHangTime = value;
 
+                if (Connected)
+                    SendAGCHangTime(_AGCHangTime);
+
                 if (AGCHangTime_Event != null)
                     AGCHangTime_Event(null, new AGCHangTimeEvent(_AGCHangTime));
             }
@@ -36,6 +39,9 @@ namespace SDRMAXII
                 if (value < 0.1f) value = 0.1f;
                 else if (value > 3.0f) value = 3.0f;
                 _AGCSlope = value;
+
+                if (Connected)
+                    SendAGCSlope(_AGCSlope);
 
                 if (AGCSlope_Event != null)
                     AGCSlope_Event(null, new AGCSlopeEvent(_AGCSlope));

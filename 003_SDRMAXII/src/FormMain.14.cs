@@ -164,7 +164,34 @@ namespace SDRMAXII
 
         private void MarkerContextMenuStripItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-
+            // The menu acts on the marker that the hover test found under the pointer.
+            if (marker_number < 0 || marker_number >= Marker.Count) return;
+            Markers m = Marker[marker_number];
+            if (e.ClickedItem == peakHoldToolStripMenuItem) m.peak_hold = !m.peak_hold;
+            if (e.ClickedItem == fixedLevelToolStripMenuItem) m.fixed_level = !m.fixed_level;
+            if (e.ClickedItem == lockedToolStripMenuItem) m.locked = !m.locked;
+            if (e.ClickedItem == hideToolStripMenuItem) m.show = false;
+            if (e.ClickedItem == deleteMarkerToolStripMenuItem)
+            {
+                Marker.Remove(m);
+                marker_number = -1;
+                mouse_mode = MouseMode.None;
+            }
+            if (e.ClickedItem == editMarkerToolStripMenuItem)
+            {
+                // The new name is asked for in a small box once the menu has closed: Return keeps
+                // it, Escape (or an empty name) keeps the old one.
+                BeginInvoke(new Action(() =>
+                {
+                    Form ask = new Form { Text = "Edit Marker", FormBorderStyle = FormBorderStyle.FixedToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(200, 20) };
+                    TextBox box = new TextBox { Text = m.name, Dock = DockStyle.Fill };
+                    box.KeyDown += (s, a) => { if (a.KeyCode == Keys.Return) ask.DialogResult = DialogResult.OK; if (a.KeyCode == Keys.Escape) ask.DialogResult = DialogResult.Cancel; };
+                    ask.Controls.Add(box);
+                    if (ask.ShowDialog(this) == DialogResult.OK && box.Text.Trim() != "") m.name = box.Text.Trim();
+                    ask.Dispose();
+                }));
+            }
+            PanaDisplayUpdate = true;
         }
 
         /// <summary>

@@ -368,6 +368,14 @@ namespace SDRMAXII
 
         private void MemoryCatagoryDeleteButton_Click(object sender, EventArgs e)
         {
+            // Every memory of the category in the box goes, matched without case as the list
+            // shows them.
+            string category = this.MemoriesCategoryComboBox.Text.Trim().ToLower();
+            this.Memory.RemoveAll(m => m.category.ToLower() == category);
+            this.UpdateMemoryCategoryComboBox(this.MemoriesCategoryComboBox);
+            // The box moves on to the first category left, and its TextChanged lists that one.
+            this.MemoriesCategoryComboBox.Text = (this.Memory.Count > 0) ? this.Memory[0].category : "";
+            this.SaveMemoriesFile(Application.StartupPath + @"\Memories.txt");
         }
 
         private void SortMemoryButton_Click(object sender, EventArgs e)
@@ -381,7 +389,9 @@ namespace SDRMAXII
 
             this.SaveMemoriesFile(Application.StartupPath + @"\Memories.txt");
 
-            if (this.MemoriesListBox.SelectedIndex < 0)
+            // The list keeps its selection through the sort, so the selected entry's new index
+            // is found again for Update and Delete.
+            if (this.MemoriesListBox.SelectedIndex >= 0)
             {
                 string item_category = "";
                 string item_name = "";

@@ -522,8 +522,8 @@ namespace SDRMAXII
             // Only flags a rebuild of the background; the rebuild is deferred to the next spectrum
             // draw.
             update_spec_background = true;
-            trackBarPanRange.Left = pbPana.Size.Width - 25;
-            trackBarPanMin.Left = pbPana.Size.Width - 25;
+            trackBarPanRange.Left = pbPana.Right - 25;
+            trackBarPanMin.Left = pbPana.Right - 25;
             trackBarPanRange.Top = pbPana.Top;
             trackBarPanMin.Top = (pbPana.Height / 2) + pbPana.Top - 10;
             trackBarPanRange.Height = (pbPana.Height / 2) - 10;
@@ -542,10 +542,12 @@ namespace SDRMAXII
         }
 
         /// <summary>
-        /// Refreshes the status bar so its right-aligned text moves with the new width.
+        /// Lays the panels out for the new size (Mono sends no WM_WINDOWPOSCHANGING to WndProc) and
+        /// refreshes the status bar so its right-aligned text moves with the new width.
         /// </summary>
         private void FormMain_Resize(object sender, EventArgs e)
         {
+            ArrangePanels();
             pbBottom.Refresh();
         }
 
@@ -648,10 +650,11 @@ namespace SDRMAXII
             Keys k = e.KeyCode;
             switch (k)
             {
-                // Return hides the box, which moves focus away; Leave then finishes the edit.
-                // Handled stops the default beep.
+                // Return hides the box and hands the focus to the list (Mono leaves it on a hidden
+                // box); Leave then finishes the edit. Handled stops the default beep.
                 case Keys.Return:
                     MemoryEditTextBox.Visible = false;
+                    MemoriesListBox.Focus();
                     e.Handled = true;
                     break;
             }
@@ -885,6 +888,12 @@ namespace SDRMAXII
 
         private void AddMarkerToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // A spot marker at the press that opened the menu (the cursor itself is gone once the
+            // menu covers the panadapter), named by its frequency as a new memory is; marker
+            // frequencies are kept in MHz.
+            double freq = Math.Round(_BaseFrequency + _SpecCenterFreq + PixelToHz(prev_display_cursor_x));
+            Marker.Add(new Markers(FreqToStr1(freq, true, true, true, true), true, false, false, PixelTodB(prev_display_cursor_y), false, freq / 1e6, 0));
+            PanaDisplayUpdate = true;
         }
         private void showWaterfallDateTimeToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -128,8 +128,8 @@ namespace SDRMAXII
                     // set Rx button tooltip from target state
                     SetRxButtonToolTip(Target, Receiver[Target].rx_vfo);
 
-                    // copy waterfall bitmap
-                    if (waterfall_bmp[Source] != null && waterfall_bmp[Target] != null)
+                    // copy waterfall bitmap (there are none until the first waterfall line is drawn)
+                    if (waterfall_bmp != null && waterfall_bmp[Source] != null && waterfall_bmp[Target] != null)
                     {
                         // Both bitmaps are locked, source first and then target, before the copy.
                         // Any other code that locks two of these bitmaps together should keep this

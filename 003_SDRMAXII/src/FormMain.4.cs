@@ -157,6 +157,9 @@ namespace SDRMAXII
             if (server_udp == null) return false;
             try
             {
+                // Under Mono a refused datagram leaves the socket unconnected, so every ping connects
+                // it again (AttemptStartLocalServer pings until its server answers).
+                server_udp.Connect(ServerIPAddress, ServerControlPort);
                 // Replies end in ';', so a valid one splits into at least two parts. For example,
                 // "2.1;" gives ["2.1", ""]. An empty or timed-out reply gives [""] with Length 1,
                 // which counts as no server.
@@ -864,7 +867,7 @@ namespace SDRMAXII
         {
             try
             {
-                string[] result = SendCommand("r:nb1theshold[]", 500).Split(';');
+                string[] result = SendCommand("r:nb1threshold[]", 500).Split(';');
                 if (result.Length < 2) return false;
                 return true;
             }
@@ -875,7 +878,7 @@ namespace SDRMAXII
         {
             try
             {
-                string[] result = SendCommand("r:nb2theshold[]", 500).Split(';');
+                string[] result = SendCommand("r:nb2threshold[]", 500).Split(';');
                 if (result.Length < 2) return false;
                 return true;
             }

@@ -289,7 +289,10 @@ namespace SDRMAXII
                 if (File.Exists(exePath))
                 {
                     serverprocess = new Process();
-                    serverprocess.StartInfo.FileName = exePath;
+                    // The new process gets the path as it is, so it takes this system's separators.
+                    serverprocess.StartInfo.FileName = exePath.Replace('\\', Path.DirectorySeparatorChar);
+                    // The server runs in its own folder, where its stand-ins (e.g. the sound sink) are.
+                    serverprocess.StartInfo.WorkingDirectory = Path.GetDirectoryName(serverprocess.StartInfo.FileName);
                     StatusText = "ATTEMPTING TO START QS1RSERVER ..";
                     serverprocess.Start();
                     // Priority can only be set after Start, once the process exists.

@@ -2,6 +2,7 @@ namespace SDRMAXII
 {
     using System;
     using System.Diagnostics;
+    using System.Linq;
     using System.Runtime.CompilerServices;
     using System.Threading;
     using System.Windows.Forms;
@@ -69,7 +70,9 @@ namespace SDRMAXII
             // The server is left running during a restart, so the new instance can reuse it.
             if (!Program.InRestartCycle && this.CloseServerOnExit)
             {
-                Process[] processesByName = Process.GetProcessesByName("QS1RServer");
+                // Under Mono the server's process is mono-sgen, with QS1RServer.exe among its modules.
+                Process[] processesByName = Process.GetProcessesByName("QS1RServer").Concat(Process.GetProcessesByName("mono-sgen")
+                    .Where(p => p.Modules.Cast<ProcessModule>().Any(m => m.ModuleName == Global.server_exe_filename))).ToArray();
                 if (processesByName.Length > 0)
                 {
                     try

@@ -839,8 +839,9 @@ namespace SDRMAXII
                 g.Dispose(); g = null;
                 return;
             }
+            // 32 bpp: Mono shows a 24 bpp background image black.
             Bitmap b = new Bitmap(control.Width, control.Height,
-                                System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                                System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             Graphics g1 = Graphics.FromImage(b);
             try
             {

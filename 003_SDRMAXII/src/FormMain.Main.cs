@@ -539,6 +539,9 @@ namespace SDRMAXII
                     // runs, because the Loading check was already passed.
                     this.Loading = false;
                     ShowServerError();
+                    // A start of the local server ends in Program.Restart or Program.Quit, which
+                    // close this instance: its threads are not started.
+                    if (this.IsDisposed) return;
                 }
 
                 // The tool window check boxes are set from the saved visibility flags, so each

@@ -60,8 +60,8 @@ namespace SDRMAXII
         private bool _ServerForm_Visible;
         private int _AudioOscilloForm_Left;
         private int _AudioOscilloForm_Top;
-        private int _AudioOscilloForm_Width;
-        private int _AudioOscilloForm_Height;
+        private int _AudioOscilloForm_Width = 478;     // the window's designed size until it is resized
+        private int _AudioOscilloForm_Height = 281;
         private bool _AudioOscilloForm_Visible;
 
         // CAT

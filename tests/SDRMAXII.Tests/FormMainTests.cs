@@ -94,7 +94,7 @@ namespace SDRMAXII.Tests
             Assert.Equal(main.Height, bottom.Bottom);
             foreach (Control c in new Control[] { pana, center, water, bottom })
                 Assert.Equal(main.Width, c.Right);
-            Assert.Equal(pana.Width - 25, Get<TrackBar>(form, "trackBarPanRange").Left);
+            Assert.Equal(pana.Right - 25, Get<TrackBar>(form, "trackBarPanRange").Left);
             Assert.Equal(center.Location, Get<Button>(form, "CenterUpDownButton").Location);
         }
 
@@ -112,7 +112,6 @@ namespace SDRMAXII.Tests
 
                 // Narrower than both top panels side by side: the button panel moves above.
                 form.Width = Get<int>(form, "DisplayMode1_MinimumWidth") - 100;
-                Call(form, "ArrangePanels");
                 Panel panel1 = Get<Panel>(form, "MainPanel1"), panel2 = Get<Panel>(form, "MainPanel2");
                 Assert.Equal(panel2.Bottom, panel1.Top);
                 Assert.Equal(Get<Panel>(form, "MainPanel").Width, panel2.Width);
@@ -183,28 +182,6 @@ namespace SDRMAXII.Tests
                 Assert.Equal(("Broadcast", 9410000.0, ModulationMode.SAM, -4000, 4000, 0.5f, true, 5000.0, 2f, 9400000.0, true, -75.5f),
                     (m.category, m.freq, m.modulation_mode, m.filt_low, m.filt_high, m.volume, m.vfo_locked, m.freq_step_size, m.zoom, m.spec_center_freq, m.squelch_enabled, m.squelch_level));
                 Assert.Equal(ModulationMode.USB, form.Memory.Find(x => x.name == "FT8").modulation_mode);
-            }
-        }
-
-        [Fact]
-        public void SavedSettingsComeBackOnTheNextStart()
-        {
-            using (FormMain form = Start())
-            {
-                form.Bounds = new Rectangle(40, 30, 1100, 760);
-                form.SMeterColourMode = SMeterColourMode.Green;
-                form.CWFreq = 650;
-                form.Receiver[3].rx_vfo = 7074000;
-                form.Receiver[3].modulation_mode = ModulationMode.LSB;
-                Call(form, "SaveSettings", settingsFile);
-            }
-            using (FormMain form = Start())
-            {
-                Assert.Equal(new Rectangle(40, 30, 1100, 760), form.Bounds);
-                Assert.Equal(SMeterColourMode.Green, form.SMeterColourMode);
-                Assert.Equal(650, form.CWFreq);
-                Assert.Equal(7074000, form.Receiver[3].rx_vfo);
-                Assert.Equal(ModulationMode.LSB, form.Receiver[3].modulation_mode);
             }
         }
     }

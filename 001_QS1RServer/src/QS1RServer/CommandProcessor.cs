@@ -121,6 +121,9 @@ namespace QS1RServer
             {
                 string command = "";
                 command = System.Console.ReadLine();               
+                // Standard input has ended (a client started this server with none): the prompt
+                // stops, the UDP commands go on.
+                if (command == null) return;
                 string response = ProcessCommands(command);
                 System.Console.WriteLine(response);
                 if (response == "EXIT;")
