@@ -4,7 +4,9 @@
  * plain device: it keeps what the Set_* calls set and returns it from the Get_* calls, loads a
  * firmware or FPGA file when the file exists, and its two digital down-converters deliver the I/Q of
  * one test carrier, computed from the set LO frequency, encode clock and stage 1 decimation.
- * A channel's complex rate is clock / (2 * stage 1 decimation): 125 MHz / (2 * 1302) = 48003 Hz.
+ * Channel 0's complex rate is clock / (2 * stage 1 decimation): 125 MHz / (2 * 1302) = 48003 Hz,
+ * the server's DSP rate; channel 1's is clock / stage 1, which the server's spectrum thread halves
+ * to the span it reports (r:specsr, clock / (2 * stage 1)).
  * Channel 0 is paced at that rate; channel 1 delivers at once.
  *
  * The carrier comes from the environment:
@@ -91,7 +93,7 @@ static int fill(struct channel *c, int *re, int *im, int blocksize)
         if (m)
             strncpy(modulation, m, sizeof(modulation) - 1);
     }
-    rate = clock_frequency / (2.0 * c->decimation[0]);
+    rate = clock_frequency / ((c == &ch0 ? 2.0 : 1.0) * c->decimation[0]);
     for (i = 0; i < blocksize; i++)
     {
         amplitude = CARRIER_LEVEL * FULL_SCALE / 2.0;

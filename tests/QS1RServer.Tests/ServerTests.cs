@@ -32,7 +32,7 @@ namespace QS1RServer.Tests
             public Server(string args = "", bool device = true, params string[] environment)
             {
                 Directory.CreateDirectory(Dir);
-                foreach (string f in new[] { "QS1RServer.exe", "RALLAZO.dll", "libqs1r.so", "libwinmm.so", "alsasink", "asoundrc", "qs1r_2ch.rbf", "qs1r_revc_firmware_03082008_1.hex" })
+                foreach (string f in new[] { "QS1RServer.exe", "RALLAZO.dll", "libqs1r.so", "libwinmm.so", "libasound_module_pcm_sink.so", "asoundrc", "qs1r_2ch.rbf", "qs1r_revc_firmware_03082008_1.hex" })
                     if (device || !f.EndsWith(".hex"))
                         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(Dir, f));
 
@@ -184,7 +184,7 @@ namespace QS1RServer.Tests
 
                 Assert.Equal("OK;", server.Prompt("w:stop[]"));
                 Assert.Equal("1;", server.Prompt("r:stop[]"));
-                Thread.Sleep(500);   // the sink plays what its pipe still holds
+                Thread.Sleep(500);   // the sink plays out what its buffer still holds
                 long stopped = new FileInfo(server.PathOf("QS1RServerAudio.raw")).Length;
                 Thread.Sleep(500);
                 Assert.Equal(stopped, new FileInfo(server.PathOf("QS1RServerAudio.raw")).Length);
@@ -240,8 +240,8 @@ namespace QS1RServer.Tests
                     float[] f = Floats(Receive(spec));
                     return Array.IndexOf(f, f.Max());
                 };
-                // 2 x 2048 bins over 62.5 kHz / 2: 5 kHz is 655 bins above the centre
-                Assert.InRange(peak(), 2048 + 600, 2048 + 700);
+                // 2 x 2048 bins over r:specsr, 62.5 kHz: 5 kHz is 328 bins above the centre
+                Assert.InRange(peak(), 2048 + 310, 2048 + 345);
 
                 Assert.Equal("OK;", server.Prompt("w:specbandwidth[1E+07]"));
                 Assert.Equal("10000000;", server.Prompt("r:specbandwidth[]"));
