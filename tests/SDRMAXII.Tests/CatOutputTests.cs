@@ -61,17 +61,14 @@ namespace SDRMAXII.Tests
             byte[] kept = File.Exists(SettingsFile) ? File.ReadAllBytes(SettingsFile) : null;
             var silentServer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
             var peer = new SerialPort(pty + "/ttyPeer") { ReadTimeout = 3000 };
-            MethodInfo dropStaticHandlers = typeof(ClientServerFixture).GetMethod("DropStaticHandlers", BindingFlags.Static | BindingFlags.NonPublic);
-            dropStaticHandlers.Invoke(null, null);
+            DropStaticHandlers();
             FormMain form = null;
             try
             {
                 WaitFor(() => File.Exists(pty + "/COM1") && File.Exists(pty + "/ttyPeer"), 5000, "socat's terminals");
                 new GUIConfigurationSerialization().SerializeState(new GUILocalSettings { ServerIPAddress = "127.0.0.1",
                     ServerControlPort = ((IPEndPoint)silentServer.Client.LocalEndPoint).Port, CloseServerOnExit = false }, SettingsFile);
-                form = new FormMain();
-                IntPtr window = form.Handle;
-                typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+                form = LoadClient();
                 peer.Open();
 
                 // Kenwood text at 9600 baud, chosen in FormCAT; the port opens on Run with the frequency and mode
@@ -104,7 +101,7 @@ namespace SDRMAXII.Tests
             finally
             {
                 if (form != null) form.Dispose();
-                dropStaticHandlers.Invoke(null, null);
+                DropStaticHandlers();
                 peer.Dispose();
                 silentServer.Close();
                 socat.Kill();

@@ -114,6 +114,19 @@ namespace SDRMAXII.Tests
         }
 
         /// <summary>
+        /// Makes FormMain as Program makes it and loads it without showing it: Shown would ask "Could
+        /// not connect to server" in a modal box when no server answers, and start the display threads.
+        /// </summary>
+        public static FormMain LoadClient()
+        {
+            var form = new FormMain();
+            IntPtr window = form.Handle;
+            // Load: band ranges, markers, memories, the server ping and the saved receivers
+            Call(form, "OnLoad", EventArgs.Empty);
+            return form;
+        }
+
+        /// <summary>
         /// Closes the client as its Close button does (FormClosing stops its streams and threads, saves
         /// its files and, with CloseServerOnExit, ends the server), and lets go of its stream ports as
         /// the program's end does.
@@ -132,7 +145,7 @@ namespace SDRMAXII.Tests
         /// One FormMain a process, as in the program: FormMain's events are static, so the handlers that
         /// earlier instances hung on them go.
         /// </summary>
-        static void DropStaticHandlers()
+        internal static void DropStaticHandlers()
         {
             foreach (FieldInfo f in typeof(FormMain).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
                 if (typeof(Delegate).IsAssignableFrom(f.FieldType)) f.SetValue(null, null);

@@ -6,76 +6,39 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static SDRMAXII.Tests.ClientServerFixture;
 
 namespace SDRMAXII.Tests
 {
     /// <summary>
-    /// FormMain is made as Program makes it and loaded, but not shown: Shown asks "Could not
-    /// connect to server" in a modal box when no server answers, and starts the display threads.
-    /// The client keeps its files in Application.StartupPath (under xunit.console, the runner's
-    /// folder), so each test puts the shipped data files and its settings there, pointed at a
-    /// local port where nothing answers, and puts back what was there before.
+    /// FormMain is made as Program makes it and loaded, but not shown (LoadClient). The client keeps
+    /// its files beside the runner (Application.StartupPath), so each test writes its settings there,
+    /// pointed at a local port where nothing answers, and puts back what was there before.
     /// </summary>
     public class FormMainTests : IDisposable
     {
         static readonly string ExeDir = Path.GetDirectoryName(typeof(FormMain).Assembly.Location);
-        readonly string dir = Application.StartupPath;
-        readonly string kept = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        readonly ClientFiles files = new ClientFiles();
         readonly UdpClient silentServer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
-        readonly string settingsFile = Application.StartupPath + @"\" + Global.xml_config_filename;
-        readonly string[] files;
 
         public FormMainTests()
         {
-            bool apart = Path.GetFullPath(dir).TrimEnd('/') != Path.GetFullPath(ExeDir).TrimEnd('/');
-            files = apart ? new[] { Global.xml_config_filename, "error.txt", "BandRanges.txt", "Markers.txt" }
-                          : new[] { Global.xml_config_filename, "error.txt" };
-            Directory.CreateDirectory(kept);
-            foreach (string f in files)
-                if (File.Exists(Path.Combine(dir, f))) File.Move(Path.Combine(dir, f), Path.Combine(kept, f));
-            if (apart)
-                foreach (string f in new[] { "BandRanges.txt", "Markers.txt" })
-                    File.Copy(Path.Combine(ExeDir, f), Path.Combine(dir, f));
             var gls = new GUILocalSettings();
             gls.ServerIPAddress = "127.0.0.1";
             gls.ServerControlPort = ((IPEndPoint)silentServer.Client.LocalEndPoint).Port;
             gls.CloseServerOnExit = false;
-            new GUIConfigurationSerialization().SerializeState(gls, settingsFile);
+            new GUIConfigurationSerialization().SerializeState(gls, SettingsFile);
         }
 
         public void Dispose()
         {
             silentServer.Close();
-            foreach (string f in files)
-            {
-                File.Delete(Path.Combine(dir, f));
-                if (File.Exists(Path.Combine(kept, f))) File.Move(Path.Combine(kept, f), Path.Combine(dir, f));
-            }
-            Directory.Delete(kept, true);
-        }
-
-        static T Get<T>(FormMain form, string field)
-        {
-            return (T)typeof(FormMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        static void Call(FormMain form, string method, params object[] args)
-        {
-            typeof(FormMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+            files.Dispose();
         }
 
         static void Click(Control c)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
-        static FormMain Start()
-        {
-            var form = new FormMain();
-            IntPtr window = form.Handle;
-            // Load: band ranges, markers, memories, the server ping and the saved receivers
-            typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
-            return form;
+            Call(c, "OnClick", EventArgs.Empty);
         }
 
         /// <summary>The stacking that ArrangePanels and SetCenterDividerPos keep.</summary>
@@ -101,7 +64,7 @@ namespace SDRMAXII.Tests
         [Fact]
         public void MainWindowBuildsAndLaysOut()
         {
-            using (FormMain form = Start())
+            using (FormMain form = LoadClient())
             {
                 AssertStacked(form);
                 Assert.Equal(24, form.BandRange.Count);     // BandRanges.txt beside the exe
@@ -132,7 +95,7 @@ namespace SDRMAXII.Tests
         [Fact]
         public void EachToolWindowCheckBoxOpensAndClosesItsWindow()
         {
-            using (FormMain form = Start())
+            using (FormMain form = LoadClient())
             {
                 foreach (var pair in new[] { "DisplaySettingsCheckBox:DispSettingsForm", "ModulationModeCheckBox:ModModeForm",
                     "FilterSettingsCheckBox:FilterSettingsForm", "ServerCommandLineCheckBox:ServerCmdLineForm",
@@ -157,7 +120,7 @@ namespace SDRMAXII.Tests
         [Fact]
         public void MarkersAndMemoriesComeBackFromTheirFiles()
         {
-            string markers = Path.Combine(kept, "m.txt"), memories = Path.Combine(kept, "mem.txt");
+            string markers = Path.GetTempFileName(), memories = Path.GetTempFileName();
             using (FormMain form = new FormMain())
             {
                 Assert.Equal(3, form.LoadMarkerFile(Path.Combine(ExeDir, "Markers.txt")));
@@ -183,6 +146,8 @@ namespace SDRMAXII.Tests
                     (m.category, m.freq, m.modulation_mode, m.filt_low, m.filt_high, m.volume, m.vfo_locked, m.freq_step_size, m.zoom, m.spec_center_freq, m.squelch_enabled, m.squelch_level));
                 Assert.Equal(ModulationMode.USB, form.Memory.Find(x => x.name == "FT8").modulation_mode);
             }
+            File.Delete(markers);
+            File.Delete(memories);
         }
     }
 }

@@ -436,7 +436,7 @@ namespace QS1RServer
         }
 
         /// <summary>
-        /// AGC hang time in ms.
+        /// AGC hang time in seconds (the client sends 0.05 to 1.0).
         /// </summary>
         public float sAGCHangTime
         {
