@@ -157,6 +157,10 @@ namespace QS1RServer.Tests
                 Assert.Equal("USB;", server.Prompt("r:mode[]"));
                 Assert.Equal("OK;", server.Prompt("w:volume[0.5,0.5]"));
                 Assert.Equal("0.50,0.50;", server.Prompt("r:volume[]"));
+                Assert.Equal("OK;", server.Prompt("w:specavg[1]"));
+                Assert.Equal("1;", server.Prompt("r:specavg[]"));
+                Assert.Equal("OK;", server.Prompt("w:smoothf[0.5]"));
+                Assert.Equal("0.5;", server.Prompt("r:smoothf[]"));
                 Assert.Equal("?;", server.Prompt("no command"));
 
                 Assert.StartsWith("QS1RServer, Version=", Udp("r:ver[]"));
@@ -166,6 +170,8 @@ namespace QS1RServer.Tests
                 Assert.Equal("LSB;\n", Udp("r:mode[]"));
                 Assert.Equal("OK;\n", Udp("w:volume[0.25,0.75]"));
                 Assert.Equal("0.25,0.75;\n", Udp("r:volume[]"));
+                Assert.Equal("OK;\n", Udp("w:specon[0]"));
+                Assert.Equal("0;\n", Udp("r:specon[]"));
             }
         }
 
@@ -247,8 +253,10 @@ namespace QS1RServer.Tests
                 Assert.Equal("10000000;", server.Prompt("r:specbandwidth[]"));
                 Assert.Equal("12500000.000000;", server.Prompt("r:specsr[]"));
                 Assert.InRange(peak(), 2048, 2048 + 10);
+                Assert.Equal("OK;", server.Prompt("w:specbandwidth[25000]"));
+                Assert.Equal("25000;", server.Prompt("r:specbandwidth[]"));
                 Assert.Equal("ER;", server.Prompt("w:specbandwidth[12345]"));
-                Assert.Equal("10000000;", server.Prompt("r:specbandwidth[]"));
+                Assert.Equal("25000;", server.Prompt("r:specbandwidth[]"));
 
                 Assert.Equal("OK;", server.Prompt("w:specbandwidth[1E+07]"));
                 var config = (ServerConfiguration)new XmlSerializer(typeof(ServerConfiguration))

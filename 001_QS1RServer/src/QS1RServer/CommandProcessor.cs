@@ -1093,7 +1093,7 @@ namespace QS1RServer
                     break;
 
                 case "specavg":
-                    if(qsserver.RXObject.power_spectrum.PowerSpectrumAveragingOn==true)
+                    if(qsserver.RXObject.ops.PowerSpectrumAveragingOn==true)
                     {
                         retstring = "1";
                     }
@@ -1103,10 +1103,10 @@ namespace QS1RServer
                     }
                     break;
                 case "smoothf":
-                    retstring = qsserver.RXObject.power_spectrum.PowerSpectrumSmoothingFactor.ToString();
+                    retstring = qsserver.RXObject.ops.PowerSpectrumSmoothingFactor.ToString();
                     break;
                 case "specon":
-                    if (qsserver.RXObject.power_spectrum.SpectrumSwitchOn == true)
+                    if (qsserver.RXObject.ops.SpectrumSwitchOn == true)
                     {
                         retstring = "1";
                     }

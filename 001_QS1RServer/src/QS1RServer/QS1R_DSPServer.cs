@@ -860,10 +860,11 @@ namespace QS1RServer
         {
             string ret = "";
             // This reads the decimation back from settings, not from the hardware, so the text
-            // reflects what settings last recorded. Decimations with no entry in the table give
-            // "?".
+            // reflects what settings last recorded. Each decimation that ChangeSpectrumBandwidth
+            // sets has an entry; any other gives "?".
             switch (settings.sQS1RDecimationRegisterCh1)
             {
+                case 2000: ret = "25000"; break;
                 case 1000: ret = "50000"; break;
                 case 625: ret = "80000"; break;
                 case 500: ret = "100000"; break;
