@@ -22,11 +22,11 @@ for p in "${PARTS[@]}"; do
 done
 [ "${1:-}" = "--no-test" ] && exit 0
 
-# the runner goes beside each test assembly, so that Application.StartupPath is the test folder
-runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
 passed=0; failed=0
 for t in "${TESTS[@]}"; do
   dotnet build "$t" -c $CONFIG -nologo -v q || { echo "BUILD FAILED: $t"; exit 1; }
+  # the test build restores the runner; it goes beside each test assembly, so that Application.StartupPath is the test folder
+  runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
   name=$(basename "$t" .csproj)
   dir=$(dirname "$t")/bin/$CONFIG/net48
   cp "$runner"/* "$dir"/
