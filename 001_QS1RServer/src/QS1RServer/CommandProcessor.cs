@@ -61,6 +61,7 @@ namespace QS1RServer
         public void StartRemoteCommandLoop()
         {
             SetupCommandListener();
+            if (commandListener == null) return;
             process_remote_commands = true;
             remthread = new Thread(new ThreadStart(RemoteCommandLoop));
             remthread.Priority = ThreadPriority.Normal;
@@ -367,8 +368,16 @@ namespace QS1RServer
                     else
                     {
                         float left, right;
-                        left = Convert.ToSingle(volume_parameters[0],System.Globalization.NumberFormatInfo.InvariantInfo);
-                        right = Convert.ToSingle(volume_parameters[1], System.Globalization.NumberFormatInfo.InvariantInfo);
+                        try
+                        {
+                            left = Convert.ToSingle(volume_parameters[0],System.Globalization.NumberFormatInfo.InvariantInfo);
+                            right = Convert.ToSingle(volume_parameters[1], System.Globalization.NumberFormatInfo.InvariantInfo);
+                        }
+                        catch (FormatException)
+                        {
+                            response = "ER";
+                            break;
+                        }
                         settings.sVolumeLeft = left;
                         settings.sVolumeRight = right;
                         response = "OK";
@@ -400,8 +409,16 @@ namespace QS1RServer
                     else
                     {
                         int highvalue, lowvalue;
-                        highvalue = Convert.ToInt32(filtervalues[0]);
-                        lowvalue = Convert.ToInt32(filtervalues[1]);
+                        try
+                        {
+                            highvalue = Convert.ToInt32(filtervalues[0]);
+                            lowvalue = Convert.ToInt32(filtervalues[1]);
+                        }
+                        catch (FormatException)
+                        {
+                            response = "ER";
+                            break;
+                        }
                         settings.sRXFilterHigh = highvalue;
                         settings.sRXFilterLow = lowvalue;                        
                         response = "OK";
