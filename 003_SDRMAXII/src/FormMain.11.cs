@@ -784,12 +784,12 @@ namespace SDRMAXII
 								MainRxFilterLow = Filter_Lo_SPEC;
 								break;
 						}
-						// Leaving CW or DRM12K means the offset previously added to the sent
-						// frequency must be removed. Re-assigning RxVFO re-sends it under the new
-						// mode with no offset. CWFreq is re-assigned with its current value; since
-						// the mode is no longer CW, that only raises its event. Under VFOLock the
+						// Leaving or entering CW or DRM12K means the offset subtracted from the sent
+						// frequency must change. Re-assigning RxVFO re-sends it under the new
+						// mode with that mode's offset. CWFreq is re-assigned with its current value;
+						// outside CW that only raises its event. Under VFOLock the
 						// frequency is not re-sent.
-						if (_ModulationMode != modulationMode && (modulationMode == ModulationMode.CWL || modulationMode == ModulationMode.CWU || modulationMode == ModulationMode.DRM12K))
+						if (_ModulationMode != modulationMode && (modulationMode == ModulationMode.CWL || modulationMode == ModulationMode.CWU || modulationMode == ModulationMode.DRM12K || _ModulationMode == ModulationMode.CWL || _ModulationMode == ModulationMode.CWU || _ModulationMode == ModulationMode.DRM12K))
 						{
 							CWFreq = _CWFreq;
 							RxVFO = _RxVFO;
