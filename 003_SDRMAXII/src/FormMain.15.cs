@@ -795,6 +795,11 @@ namespace SDRMAXII
             }
 
             // save Pan adapter background bitmap at current Scale (dispose of existing one if it exists first)
+            if (PanAdapterBackGroundScaled != null)
+            {
+                PanAdapterBackGroundScaled.Dispose();
+                PanAdapterBackGroundScaled = null;
+            }
             SaveScaledPanaBackground(control);
         }
 
