@@ -670,7 +670,12 @@ namespace SDRMAXII
             meter_stream_packets_rxed++;
 
             // Only the first four bytes are read, as a float in machine byte order. A packet
-            // shorter than four bytes throws here.
+            // shorter than four bytes is ignored.
+            if (buffer.Length < 4)
+            {
+                meter_are_rx.Set();
+                return;
+            }
             float tmpval = BitConverter.ToSingle(buffer, 0);
 
             meterval_dBm = tmpval;
@@ -713,7 +718,8 @@ namespace SDRMAXII
                 {
                     try
                     {
-                        meter_subscriber.Close();
+                        if (meter_subscriber != null)
+                            meter_subscriber.Close();
                         meter_subscriber = null;
                         meter_subscriber_current_port = _ServerMeterPort;
                         meter_subscriber = new UdpClient(meter_subscriber_current_port);
