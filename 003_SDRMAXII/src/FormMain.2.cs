@@ -815,12 +815,14 @@ namespace SDRMAXII
                         scroll_speed += 0.9;
                         scroll_speed *= (double)autoscroll_stop_threshold;
                         scroll_speed *= 0.01;
+                        spec_scroll_speed = scroll_speed;
                     }
                     else if (scroll_speed > 0.9)
                     {
                         scroll_speed -= 0.9;
                         scroll_speed *= (double)autoscroll_stop_threshold;
                         scroll_speed *= 0.01;
+                        spec_scroll_speed = scroll_speed;
                     }
                     else
                     {
