@@ -528,14 +528,14 @@ namespace SDRMAXII
             trackBarPanMin.Top = (pbPana.Height / 2) + pbPana.Top - 10;
             trackBarPanRange.Height = (pbPana.Height / 2) - 10;
             trackBarPanMin.Height = (pbPana.Height / 2) - 10;
+            // Minimums are set before the values, so a new value is never below the old
+            // minimum; TrackBar throws if the value is below the minimum.
+            trackBarPanMin.Minimum = ((this.SpectrumGridMaximum - this.SpectrumGridMinimum) - 10);
+            trackBarPanRange.Minimum = (SpectrumGridMinimum - 10);
             // Trackbars run upward from their minimum, so values are negated to make a higher grid
             // level appear nearer the top.
             trackBarPanRange.Value = (-1 * (this.SpectrumGridMaximum - this.SpectrumGridMinimum));
             trackBarPanMin.Value = (-1 * this.SpectrumGridMinimum);
-            // Minimums are set after the values, so a value can briefly fall outside the old
-            // range; TrackBar throws if the value is below the minimum.
-            trackBarPanMin.Minimum = (trackBarPanRange.Value * -1 - 10);
-            trackBarPanRange.Minimum = (SpectrumGridMinimum - 10);
         }
         private void pbWater_Resize(object sender, EventArgs e)
         {
