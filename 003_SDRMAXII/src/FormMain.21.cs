@@ -709,6 +709,7 @@ namespace SDRMAXII
                         OldModulation = ModulationMode;
                         // The same buffer is reused here. Only the first seven bytes are rebuilt
                         // and sent, with the mode code in txdata[5].
+                        txdata[5] = 255;
                         if (ModulationMode == ModulationMode.AM) txdata[5] = 2;
                         if (ModulationMode == ModulationMode.SAM) txdata[5] = 2;
                         if (ModulationMode == ModulationMode.FMN) txdata[5] = 5;
@@ -723,8 +724,8 @@ namespace SDRMAXII
                         txdata[4] = 6;
                         txdata[6] = 253;
                         // Seven bytes are written, so the frequency bytes left at higher indexes
-                        // are not sent.
-                        serialPort1.Write(txdata, 0, 7);
+                        // are not sent. Modes without a code are not sent.
+                        if (txdata[5] != 255) serialPort1.Write(txdata, 0, 7);
                     }
                     if ((RxTx.Checked != OldRxTx))
                     {
@@ -768,7 +769,14 @@ namespace SDRMAXII
                 if (CATSpeed == 3) serialPort1.BaudRate = 38400;
                 if (CATSpeed == 4) serialPort1.BaudRate = 57600;
                 if (CATSpeed == 5) serialPort1.BaudRate = 115200;
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.Open();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
                 serialPort1.RtsEnable = true;
                 // Resetting the last-sent values makes the next CATSetFreq send both the frequency
                 // and the mode again.
