@@ -290,7 +290,7 @@ namespace SDRMAXII
 
             // Caps the length at BlockSize - start so that start + end does not run past the
             // block.
-            if (checked(end - start > this.ServerSpecBlockSize + 1))
+            if (checked(start + end > this.ServerSpecBlockSize))
             {
                 end = checked(this.ServerSpecBlockSize - start);
             }
@@ -570,8 +570,8 @@ namespace SDRMAXII
                     // get next line ready for vfo_locked
                     line = this.MarkerGetNextLine(File);
 
-                    // Older records can stop after volume. In that case the record is not added,
-                    // and the current line is re-examined as the next category.
+                    // Older records can stop after volume. In that case the record is added with
+                    // defaults, and the current line is re-examined as the next category.
                     if (!((line != "vfo_locked") && (line != "vfo_unlocked")))
                     {
                         // expecting vfo_locked or vfo_unlocked
@@ -678,6 +678,10 @@ namespace SDRMAXII
                             // get next line ready for the next memory category marker
                             line = this.MemoriesGetNextLine(File);
                         }
+                    }
+                    else
+                    {
+                        this.Memory.Add(new Memories(category, name, freq, modulation_mode, filt_low, filt_high, volume, vfo_locked, freq_step_size, zoom, spec_center_freq, squelch_enabled, squelch_level));
                     }
                 }
             }
