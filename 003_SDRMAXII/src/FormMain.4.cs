@@ -104,8 +104,15 @@ namespace SDRMAXII
             if (cmd_are_tx == null) return;
 
             System.Net.Sockets.UdpClient s = (System.Net.Sockets.UdpClient)ar.AsyncState;
-            s.EndSend(ar);
-            cmd_are_tx.Set();
+            try
+            {
+                s.EndSend(ar);
+                cmd_are_tx.Set();
+            }
+            catch (Exception ex)
+            {
+                return;
+            }
         }
 
         // send a command to server
