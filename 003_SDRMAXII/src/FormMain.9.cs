@@ -130,6 +130,7 @@ namespace SDRMAXII
             // its case.
             if (s == "&cancel") return;
             // Separators added as "-" are not ToolStripMenuItems, and their Tag is null.
+            if (!(e.ClickedItem.Tag is int)) return;
             int idx = (int)e.ClickedItem.Tag;
             if (idx < 0) return;
             if (idx >= this.wheel_tune_list.Length) return;
@@ -307,7 +308,7 @@ namespace SDRMAXII
                 {
                     try
                     {
-                        spec_subscriber.Close();
+                        if (spec_subscriber != null) spec_subscriber.Close();
                         spec_subscriber = null;
                         spec_subscriber_current_port = this._ServerSpecPort;
                         spec_subscriber = new UdpClient(spec_subscriber_current_port);
