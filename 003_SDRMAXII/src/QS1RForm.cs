@@ -767,8 +767,8 @@ namespace SDRMAXII
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
                 // Pressing Enter forces Custom on directly without going through MainForm, and
-                // FreqInvert is left as it is. The text is then parsed with invariant formatting,
-                // so "12.5" means 12.5 MHz whatever the culture.
+                // FreqInvert is left as it is. The text is then parsed with the current culture's
+                // formatting, the same one used to display the value in the box.
                 if (!this.BaseFreqRadioButton7.Checked)
                     this.BaseFreqRadioButton7.Checked = true;
                 if (this.BaseFreqRadioButton7.Checked && this.BaseFreqTextBox.Text.Trim() != "")
@@ -777,7 +777,7 @@ namespace SDRMAXII
                     {
                         // Convert from MHz to Hz
                         MainForm.BaseFrequency = System.Convert.ToDouble(this.BaseFreqTextBox.Text,
-							System.Globalization.NumberFormatInfo.InvariantInfo) * 1.0E+06;
+							System.Globalization.NumberFormatInfo.CurrentInfo) * 1.0E+06;
                     }
                     catch (System.Exception) {}
                 }
