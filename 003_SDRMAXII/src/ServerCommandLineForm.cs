@@ -77,6 +77,7 @@ namespace SDRMAXII {
         private void DoInit() {
             if (MainForm == null) return;
             this.ServCmdWindowScroll = MainForm.ServCmdWindowScroll;
+            ScrollCheckBox.Checked = MainForm.ServCmdWindowScroll;
         }
 
         private void button_MouseDown(object sender, MouseEventArgs e) {
