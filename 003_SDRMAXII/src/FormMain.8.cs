@@ -703,7 +703,7 @@ public partial class FormMain : Form
 				try
 				{
 					audio_stream_subscriber_current_port = ServerAudioPort;
-					audio_stream_subscriber.Close();
+					if (audio_stream_subscriber != null) audio_stream_subscriber.Close();
 					audio_stream_subscriber = null;
 					audio_stream_subscriber = new UdpClient(audio_stream_subscriber_current_port);
 				}
