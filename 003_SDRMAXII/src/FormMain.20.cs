@@ -561,8 +561,8 @@ namespace SDRMAXII
             // Band jumps are ignored while the VFO is locked.
             if (VFOLock) return;
 
-            // The Tag must be a boxed int set when the menu was built; any other type makes the
-            // cast throw.
+            // Separators added as "-" are not ToolStripMenuItems, and their Tag is null.
+            if (!(e.ClickedItem.Tag is int)) return;
             int i = (int)e.ClickedItem.Tag;
             if (i < 0) return;
             if (i >= BandRange.Count) return;

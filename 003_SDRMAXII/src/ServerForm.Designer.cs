@@ -302,6 +302,7 @@ namespace SDRMAXII
 
         private void contextMenuStripLocalIPList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            if (!(e.ClickedItem.Tag is int)) return;
             int index = (int)e.ClickedItem.Tag;
 
             if (index == -1)
