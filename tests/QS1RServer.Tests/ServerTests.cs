@@ -170,6 +170,9 @@ namespace QS1RServer.Tests
                 Assert.Equal("LSB;\n", Udp("r:mode[]"));
                 Assert.Equal("OK;\n", Udp("w:volume[0.25,0.75]"));
                 Assert.Equal("0.25,0.75;\n", Udp("r:volume[]"));
+                // values that are not numbers are refused, and the server goes on answering
+                Assert.Equal("ER;\n", Udp("w:volume[a,b]"));
+                Assert.Equal("ER;\n", Udp("w:filter[x,y]"));
                 Assert.Equal("OK;\n", Udp("w:specon[0]"));
                 Assert.Equal("0;\n", Udp("r:specon[]"));
             }

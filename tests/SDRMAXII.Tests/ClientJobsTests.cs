@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -130,6 +131,10 @@ namespace SDRMAXII.Tests
                 float carrier = Get<float>(form, "meterval_dBm");
                 Assert.True(carrier > -60, "the test carrier at 10 MHz: " + carrier);
                 WaitFor(() => Math.Abs(Get<float>(form, "meter_level_dBm") - carrier) < 3, 5000, "the S-meter at " + carrier);
+                // a datagram too short for a level is passed over, and the meter goes on
+                int packets = Get<int>(form, "meter_stream_packets_rxed");
+                using (var stray = new UdpClient()) stray.Send(new byte[2], 2, "127.0.0.1", form.ServerMeterPort);
+                WaitFor(() => Get<int>(form, "meter_stream_packets_rxed") > packets + 3, 5000, "meter packets after a short one");
 
                 // the panadapter: the carrier in the middle of the span, far above the noise
                 float[] spectrum = Get<float[]>(form, "new_display_data");
@@ -304,6 +309,7 @@ namespace SDRMAXII.Tests
                 Get<RadioButton>(filter, "rb500").PerformClick();
                 WaitForServer("r:filter[]", "-10,-500");
                 Click(Get<CheckBox>(form, "cbCW"));
+                WaitForFreqs(form.RxVFO - form.CWFreq, Freq(1));    // from LSB into CW the VFO goes out less the pitch
                 DragThumb(filter, "pbCWFreqSlider", "CWFreqSlider_ThumbRect", 0);
                 Assert.Equal(300, form.CWFreq);
                 WaitForServer("r:filter[]", (form.MainRxFilterHigh + 300) + "," + (form.MainRxFilterLow + 300));

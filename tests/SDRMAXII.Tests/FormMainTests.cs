@@ -73,8 +73,11 @@ namespace SDRMAXII.Tests
                 form.ClientSize = new Size(1200, 860);
                 AssertStacked(form);
 
-                // Narrower than both top panels side by side: the button panel moves above.
+                // Narrower than both top panels side by side: the button panel moves above. The grid
+                // minimum raised before (as the display settings do), the sliders follow it.
+                form.SpectrumGridMinimum = -40;
                 form.Width = Get<int>(form, "DisplayMode1_MinimumWidth") - 100;
+                Assert.Equal(40, Get<TrackBar>(form, "trackBarPanMin").Value);
                 Panel panel1 = Get<Panel>(form, "MainPanel1"), panel2 = Get<Panel>(form, "MainPanel2");
                 Assert.Equal(panel2.Bottom, panel1.Top);
                 Assert.Equal(Get<Panel>(form, "MainPanel").Width, panel2.Width);
@@ -145,6 +148,12 @@ namespace SDRMAXII.Tests
                 Assert.Equal(("Broadcast", 9410000.0, ModulationMode.SAM, -4000, 4000, 0.5f, true, 5000.0, 2f, 9400000.0, true, -75.5f),
                     (m.category, m.freq, m.modulation_mode, m.filt_low, m.filt_high, m.volume, m.vfo_locked, m.freq_step_size, m.zoom, m.spec_center_freq, m.squelch_enabled, m.squelch_level));
                 Assert.Equal(ModulationMode.USB, form.Memory.Find(x => x.name == "FT8").modulation_mode);
+
+                // older records end after the volume: each is kept, with the defaults for the rest
+                File.WriteAllText(memories, "[Ham]\nNDB\n350000\nAM\n-3000\n3000\n0.4\n[Ham]\nWSPR\n7038600\nUSB\n100\n2800\n0.3\n");
+                Assert.Equal(2, form.LoadMemoriesFile(memories));
+                m = form.Memory.Find(x => x.name == "WSPR");
+                Assert.Equal((7038600.0, ModulationMode.USB, false, -90f), (m.freq, m.modulation_mode, m.vfo_locked, m.squelch_level));
             }
             File.Delete(markers);
             File.Delete(memories);
