@@ -196,13 +196,12 @@ namespace SDRMAXII
 
                 if (SpectrumSmoothingSlider_down)
                 {
-                    // e.X minus the grip offset is the X of the thumb centre, whatever the
-                    // variable's name says.
-                    int SliderThumbY = e.X - SpectrumSmoothingSlider_down_x;
+                    // e.X minus the grip offset is the X of the thumb centre.
+                    int SliderThumbX = e.X - SpectrumSmoothingSlider_down_x;
                     // The centre minus half a thumb gives the left edge, divided by the travel
                     // width. With 200 and 20 pixels, a centre at 110 gives (110 - 10) / 180 =
                     // 0.556.
-                    float SliderValue01 = (SliderThumbY - SpectrumSmoothingSlider_ThumbWidth / 2f) / (sliderPictureBox.Width - SpectrumSmoothingSlider_ThumbWidth);
+                    float SliderValue01 = (SliderThumbX - SpectrumSmoothingSlider_ThumbWidth / 2f) / (sliderPictureBox.Width - SpectrumSmoothingSlider_ThumbWidth);
 
                     // Clamping keeps a drag past either end at 0 or 100 instead of running off the
                     // scale.
@@ -391,8 +390,8 @@ namespace SDRMAXII
                 if (PanaGridContrastSlider_down)
                 {
                     // This is the X of the thumb centre, after the grip offset is removed.
-                    int SliderThumbY = e.X - PanaGridContrastSlider_down_x;
-                    float SliderValue01 = (SliderThumbY - PanaGridContrastSlider_ThumbWidth / 2f) / (sliderPictureBox.Width - PanaGridContrastSlider_ThumbWidth);
+                    int SliderThumbX = e.X - PanaGridContrastSlider_down_x;
+                    float SliderValue01 = (SliderThumbX - PanaGridContrastSlider_ThumbWidth / 2f) / (sliderPictureBox.Width - PanaGridContrastSlider_ThumbWidth);
 
                     if (SliderValue01 < 0f)
                     {
@@ -578,8 +577,8 @@ namespace SDRMAXII
                 if (PeakHoldTimeSlider_down)
                 {
                     // This is the X of the thumb centre, after the grip offset is removed.
-                    int SliderThumbY = e.X - PeakHoldTimeSlider_down_x;
-                    float SliderValue01 = (SliderThumbY - PeakHoldTimeSlider_ThumbWidth / 2f) / (sliderPictureBox.Width - PeakHoldTimeSlider_ThumbWidth);
+                    int SliderThumbX = e.X - PeakHoldTimeSlider_down_x;
+                    float SliderValue01 = (SliderThumbX - PeakHoldTimeSlider_ThumbWidth / 2f) / (sliderPictureBox.Width - PeakHoldTimeSlider_ThumbWidth);
 
                     if (SliderValue01 < 0f)
                     {
@@ -765,8 +764,8 @@ namespace SDRMAXII
                 if (SpectrumGridStepSizeSlider_down)
                 {
                     // This is the X of the thumb centre, after the grip offset is removed.
-                    int SliderThumbY = e.X - SpectrumGridStepSizeSlider_down_x;
-                    float SliderValue01 = (SliderThumbY - SpectrumGridStepSizeSlider_ThumbWidth / 2f) / (sliderPictureBox.Width - SpectrumGridStepSizeSlider_ThumbWidth);
+                    int SliderThumbX = e.X - SpectrumGridStepSizeSlider_down_x;
+                    float SliderValue01 = (SliderThumbX - SpectrumGridStepSizeSlider_ThumbWidth / 2f) / (sliderPictureBox.Width - SpectrumGridStepSizeSlider_ThumbWidth);
 
                     if (SliderValue01 < 0f)
                     {

@@ -277,10 +277,9 @@ namespace SDRMAXII
             // divisions here are integer divisions if the operands are ints, so any fractional
             // part is dropped before the multiply.
             int start = checked((int)((this.ServerSpecBlockSize >> 1) + (float)(low_limit / this.ServerSpecSampleRate) * this.ServerSpecBlockSize));
-            // Number of bins covering the displayed span, i.e. span times bins-per-hertz. Despite
-            // the name, this is a length and not an end index; the calls below pass start + end as
-            // the exclusive end.
-            int end = checked((int)(diff * (this.ServerSpecBlockSize / this.ServerSpecSampleRate)));
+            // Number of bins covering the displayed span, i.e. span times bins-per-hertz; the calls
+            // below pass start + length as the exclusive end.
+            int length = checked((int)(diff * (this.ServerSpecBlockSize / this.ServerSpecSampleRate)));
             if (start < 0)
             {
                 // A negative start wraps to the top of the block, as in an FFT layout where
@@ -288,20 +287,20 @@ namespace SDRMAXII
                 start = checked(start + this.ServerSpecBlockSize);
             }
 
-            // Caps the length at BlockSize - start so that start + end does not run past the
+            // Caps the length at BlockSize - start so that start + length does not run past the
             // block.
-            if (checked(start + end > this.ServerSpecBlockSize))
+            if (checked(start + length > this.ServerSpecBlockSize))
             {
-                end = checked(this.ServerSpecBlockSize - start);
+                length = checked(this.ServerSpecBlockSize - start);
             }
 
-            this.FindNoiseFloor(start, checked(start + end));
+            this.FindNoiseFloor(start, checked(start + length));
 
             // When only the display is on, the estimate is updated but the data is left
             // unfiltered.
             if (this._NoiseFloorFilter)
             {
-                this.FilterNoiseFloor(start, checked(start + end));
+                this.FilterNoiseFloor(start, checked(start + length));
             }
         }
 

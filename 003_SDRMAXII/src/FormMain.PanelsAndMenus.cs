@@ -568,12 +568,12 @@ namespace SDRMAXII
             if (i >= BandRange.Count) return;
 
             FormMain.BandRanges br = BandRange[i];
-            // Despite the name mid, this is the band's low edge. It is in MHz, so times 1e6 gives
-            // Hz; for example, 7.0 becomes 7000000.
-            double mid = br.low_freq * 1000000.0;
+            // The band's low edge is in MHz, so times 1e6 gives Hz; for example, 7.0 becomes
+            // 7000000.
+            double low = br.low_freq * 1000000.0;
 
-            SpecCenterFreq = Math.Round(mid);
-            RxVFO = mid;
+            SpecCenterFreq = Math.Round(low);
+            RxVFO = low;
         }
 
 
