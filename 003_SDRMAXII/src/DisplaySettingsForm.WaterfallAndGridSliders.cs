@@ -94,27 +94,27 @@ namespace SDRMAXII
 				// Converts the cursor back to the thumb's centre, removes half the thumb width to
 				// get its left edge, and divides by the travel. This is the inverse of the mapping
 				// in Paint.
-				int num = e.X - WaterfallAutoBrightnessSlider_down_x;
-				float num2 = (float)((float)num - WaterfallAutoBrightnessSlider_ThumbWidth / 2f) / ((float)pictureBox.Width - WaterfallAutoBrightnessSlider_ThumbWidth);
+				int x = e.X - WaterfallAutoBrightnessSlider_down_x;
+				float value = (x - WaterfallAutoBrightnessSlider_ThumbWidth / 2f) / ((float)pictureBox.Width - WaterfallAutoBrightnessSlider_ThumbWidth);
 				// Clamps to 0..1 before scaling so that dragging past either end pins the value at
 				// the limit.
-				if (num2 < 0f)
+				if (value < 0f)
 				{
-					num2 = 0f;
+					value = 0f;
 				}
-				if (num2 > 1f)
+				if (value > 1f)
 				{
-					num2 = 1f;
+					value = 1f;
 				}
-				num2 = num2 * 2f + -1f;
+				value = value * 2f + -1f;
 				// Dead zone: anything within 0.04 of the middle snaps to exactly 0, which makes
 				// neutral easy to hit.
-				if (Math.Abs((double)num2) < 0.04)
+				if (Math.Abs(value) < 0.04)
 				{
-					num2 = 0f;
+					value = 0f;
 				}
 				// Only MainForm is written here. This method does not change the thumb's position.
-				MainForm.WaterfallAutoBrightness = num2;
+				MainForm.WaterfallAutoBrightness = value;
 			}
 			else if (!WaterfallAutoBrightnessSlider_ThumbRect.IsEmpty && WaterfallAutoBrightnessSlider_ThumbRect.Contains(e.X, e.Y))
 			{
@@ -218,24 +218,24 @@ namespace SDRMAXII
 			PictureBox pictureBox = (PictureBox)sender;
 			if (WaterfallAutoContrastSlider_down)
 			{
-				int num = e.X - WaterfallAutoContrastSlider_down_x;
-				float num2 = (float)((float)num - WaterfallAutoContrastSlider_ThumbWidth / 2f) / ((float)pictureBox.Width - WaterfallAutoContrastSlider_ThumbWidth);
-				if (num2 < 0f)
+				int x = e.X - WaterfallAutoContrastSlider_down_x;
+				float value = (x - WaterfallAutoContrastSlider_ThumbWidth / 2f) / ((float)pictureBox.Width - WaterfallAutoContrastSlider_ThumbWidth);
+				if (value < 0f)
 				{
-					num2 = 0f;
+					value = 0f;
 				}
-				if (num2 > 1f)
+				if (value > 1f)
 				{
-					num2 = 1f;
+					value = 1f;
 				}
 				// Scales back to 0.1..4.0. The range never reaches 0.
-				num2 = num2 * 3.9f + 0.1f;
+				value = value * 3.9f + 0.1f;
 				// Snaps to exactly 1 when within 0.06, so 0.94..1.06 all become neutral.
-				if (Math.Abs((double)num2 - 1.0) < 0.06)
+				if (Math.Abs((double)value - 1.0) < 0.06)
 				{
-					num2 = 1f;
+					value = 1f;
 				}
-				MainForm.WaterfallAutoContrast = num2;
+				MainForm.WaterfallAutoContrast = value;
 			}
 			else if (!WaterfallAutoContrastSlider_ThumbRect.IsEmpty && WaterfallAutoContrastSlider_ThumbRect.Contains(e.X, e.Y))
 			{
@@ -371,58 +371,58 @@ namespace SDRMAXII
 			{
 				// Uses the same inverse mapping as the single sliders. Both thumbs share one
 				// offset field, since only one of them is dragged at a time.
-				int num = e.X - SpectrumGridRangeSlider_down_x;
-				float num2 = (float)((float)num - SpectrumGridRangeSlider_ThumbWidth / 2f) / ((float)pictureBox.Width - SpectrumGridRangeSlider_ThumbWidth);
-				if (num2 < 0f)
+				int x = e.X - SpectrumGridRangeSlider_down_x;
+				float value = (x - SpectrumGridRangeSlider_ThumbWidth / 2f) / ((float)pictureBox.Width - SpectrumGridRangeSlider_ThumbWidth);
+				if (value < 0f)
 				{
-					num2 = 0f;
+					value = 0f;
 				}
-				if (num2 > 1f)
+				if (value > 1f)
 				{
-					num2 = 1f;
+					value = 1f;
 				}
 				// Scales to -170..0 dB, matching the minimum thumb's scale in Paint.
-				num2 = num2 * 170f + -170f;
+				value = value * 170f + -170f;
 				// Keeps the minimum at least 10 dB below the current maximum. For example, with a
 				// maximum of -40 the minimum cannot go above -50.
-				if (num2 > (float)(checked(_SpectrumGridMaximum - 10)))
+				if (value > (float)(checked(_SpectrumGridMaximum - 10)))
 				{
-					num2 = (float)(checked(_SpectrumGridMaximum - 10));
+					value = (float)(checked(_SpectrumGridMaximum - 10));
 				}
 				// The checked cast throws OverflowException if the rounded value falls outside the
 				// int range. Within -170..0 it cannot.
-				int num3 = checked((int)Math.Round((double)num2));
+				int minimum = checked((int)Math.Round(value));
 				// Writes only on a change, so mouse moves within the same 1 dB step cause no
 				// update.
-				if (MainForm.SpectrumGridMinimum != num3)
+				if (MainForm.SpectrumGridMinimum != minimum)
 				{
-					MainForm.SpectrumGridMinimum = num3;
+					MainForm.SpectrumGridMinimum = minimum;
 				}
 			}
 			else if (SpectrumGridRangeMaximumSlider_down)
 			{
-				int num4 = e.X - SpectrumGridRangeSlider_down_x;
-				float num5 = (float)((float)num4 - SpectrumGridRangeSlider_ThumbWidth / 2f) / ((float)pictureBox.Width - SpectrumGridRangeSlider_ThumbWidth);
-				if (num5 < 0f)
+				int x = e.X - SpectrumGridRangeSlider_down_x;
+				float value = (x - SpectrumGridRangeSlider_ThumbWidth / 2f) / ((float)pictureBox.Width - SpectrumGridRangeSlider_ThumbWidth);
+				if (value < 0f)
 				{
-					num5 = 0f;
+					value = 0f;
 				}
-				if (num5 > 1f)
+				if (value > 1f)
 				{
-					num5 = 1f;
+					value = 1f;
 				}
 				// Scales to -160..10 dB, the maximum thumb's scale.
-				num5 = num5 * 170f + -160f;
+				value = value * 170f + -160f;
 				// Keeps the maximum at least 10 dB above the current minimum. For example, with a
 				// minimum of -100 the maximum cannot go below -90.
-				if (num5 < (float)(checked(_SpectrumGridMinimum + 10)))
+				if (value < (float)(checked(_SpectrumGridMinimum + 10)))
 				{
-					num5 = (float)(checked(_SpectrumGridMinimum + 10));
+					value = (float)(checked(_SpectrumGridMinimum + 10));
 				}
-				int num6 = checked((int)Math.Round((double)num5));
-				if (MainForm.SpectrumGridMaximum != num6)
+				int maximum = checked((int)Math.Round(value));
+				if (MainForm.SpectrumGridMaximum != maximum)
 				{
-					MainForm.SpectrumGridMaximum = num6;
+					MainForm.SpectrumGridMaximum = maximum;
 				}
 			}
 			else if (!SpectrumGridMinimumSlider_ThumbRect.IsEmpty && SpectrumGridMinimumSlider_ThumbRect.Contains(e.X, e.Y))

@@ -207,9 +207,9 @@ namespace SDRMAXII
             }
             else
             {
-                double num = this._SpecCenterFreq;
+                double old_center = this._SpecCenterFreq;
                 this.SpecCenterFreq = Math.Round(freq);
-                if (this._SpecCenterFreq == num)
+                if (this._SpecCenterFreq == old_center)
                 {
                     this.AutoScrollStop();
                 }
@@ -234,17 +234,17 @@ namespace SDRMAXII
                 freq += this.autoscroll_rx_vfo_offset;
                 // This is the margin of 90% of half the visible span within which the VFO may move
                 // before the spectrum follows.
-                double num = ((((double)this.rx_display_high_limit) - ((double)this.rx_display_low_limit)) / 2.0) * 0.9;
-                double num3 = this._SpecCenterFreq - freq;
-                if (Math.Abs(num3) > num)
+                double margin = ((((double)this.rx_display_high_limit) - ((double)this.rx_display_low_limit)) / 2.0) * 0.9;
+                double offset = this._SpecCenterFreq - freq;
+                if (Math.Abs(offset) > margin)
                 {
-                    if (num3 < 0.0)
+                    if (offset < 0.0)
                     {
-                        this.SpecCenterFreq = Math.Round((double)(freq - num));
+                        this.SpecCenterFreq = Math.Round((double)(freq - margin));
                     }
-                    if (num3 > 0.0)
+                    if (offset > 0.0)
                     {
-                        this.SpecCenterFreq = Math.Round((double)(freq + num));
+                        this.SpecCenterFreq = Math.Round((double)(freq + margin));
                     }
                 }
                 this.RxVFO = Math.Round(freq);
@@ -264,9 +264,9 @@ namespace SDRMAXII
             }
             else
             {
-                double num = this._SpecCenterFreq;
+                double old_center = this._SpecCenterFreq;
                 this.SpecCenterFreq = Math.Round(freq);
-                if (this._SpecCenterFreq == num)
+                if (this._SpecCenterFreq == old_center)
                 {
                     this.AutoScrollStop();
                 }
@@ -393,7 +393,7 @@ namespace SDRMAXII
         /// </summary>
         private void AutoScrollMouseDragging()
         {
-            double num2;
+            double old_weight;
             double autoscroll_peak_rate = 0.0;
             if (this.autoscroll_mouse_down)
             {
@@ -406,13 +406,13 @@ namespace SDRMAXII
                     this.autoscroll_new_freq_timer = 0;
                     if (Math.Abs(this.autoscroll_peak_rate) < Math.Abs(autoscroll_peak_rate))
                     {
-                        num2 = 0.01;
+                        old_weight = 0.01;
                     }
                     else
                     {
-                        num2 = 0.999;
+                        old_weight = 0.999;
                     }
-                    this.autoscroll_peak_rate = (autoscroll_peak_rate * (1.0 - num2)) + (this.autoscroll_peak_rate * num2);
+                    this.autoscroll_peak_rate = (autoscroll_peak_rate * (1.0 - old_weight)) + (this.autoscroll_peak_rate * old_weight);
                 }
                 if (this.autoscroll_new_freq_flag)
                 {
@@ -579,7 +579,7 @@ namespace SDRMAXII
             }
             if (ColourMode >= 1 && ColourMode <= 6)
             {                
-                int num = 0x3ff;
+                int top = 0x3ff;
                 this.CurrentColourMode = ColourMode;
                 switch (ColourMode)
                 {
@@ -632,86 +632,86 @@ namespace SDRMAXII
                         this.PeakColour = this.PeakColour6;
                         break;
                 }
-                int num9 = 0;
-                int num7 = num9;
-                int num5 = this.BreakColourLevelA;
-                float num10 = (float)this.BaseColour.R;
-                float num11 = (float)this.BreakColourA.R;
-                float num12 = (float)this.BaseColour.G;
-                float num13 = (float)this.BreakColourA.G;
-                float num14 = (float)this.BaseColour.B;
-                float num15 = (float)this.BreakColourA.B;
-                float num16 = num11 - ((float)num10);
-                float num17 = num13 - ((float)num12);
-                float num18 = num15 - ((float)num14);
-                double num8 = ((double)num5) - ((double)num7);
-                while (num9 <= num5)
+                int i = 0;
+                int segment_start = i;
+                int level_a = this.BreakColourLevelA;
+                float from_r = this.BaseColour.R;
+                float to_r = this.BreakColourA.R;
+                float from_g = this.BaseColour.G;
+                float to_g = this.BreakColourA.G;
+                float from_b = this.BaseColour.B;
+                float to_b = this.BreakColourA.B;
+                float delta_r = to_r - from_r;
+                float delta_g = to_g - from_g;
+                float delta_b = to_b - from_b;
+                double segment_length = level_a - segment_start;
+                while (i <= level_a)
                 {
                     // The eased weight is the average of a linear ramp and a raised cosine. At t =
                     // 0.25 this gives about 0.198, and the ends stay at 0 and 1.
-                    double num20 = ((double)(((double)num9) - ((double)num7))) / num8;
-                    double num21 = -Math.Cos(num20 * 3.1415926535897931);
-                    num21 *= 0.5;
-                    num21 += 0.5;
-                    num21 -= num20;
-                    num21 *= 0.5;
-                    num21 = num20 - num21;
-                    this.waterfall_colour_scale[num9].red = (int)Math.Round((double)(num10 + (num21 * num16)));
-                    this.waterfall_colour_scale[num9].grn = (int)Math.Round((double)(num12 + (num21 * num17)));
-                    this.waterfall_colour_scale[num9].blu = (int)Math.Round((double)(num14 + (num21 * num18)));
-                    num9++;
+                    double t = (i - segment_start) / segment_length;
+                    double weight = -Math.Cos(t * Math.PI);
+                    weight *= 0.5;
+                    weight += 0.5;
+                    weight -= t;
+                    weight *= 0.5;
+                    weight = t - weight;
+                    this.waterfall_colour_scale[i].red = (int)Math.Round(from_r + weight * delta_r);
+                    this.waterfall_colour_scale[i].grn = (int)Math.Round(from_g + weight * delta_g);
+                    this.waterfall_colour_scale[i].blu = (int)Math.Round(from_b + weight * delta_b);
+                    i++;
                 }
-                num7 = num9;
-                int num6 = this.BreakColourLevelB;
-                num10 = num11;
-                num11 = (float)this.BreakColourB.R;
-                num12 = num13;
-                num13 = (float)this.BreakColourB.G;
-                num14 = num15;
-                num15 = (float)this.BreakColourB.B;
-                num16 = num11 - ((float)num10);
-                num17 = num13 - ((float)num12);
-                num18 = num15 - ((float)num14);
-                num8 = ((double)num6) - ((double)num7);
-                while (num9 <= num6)
+                segment_start = i;
+                int level_b = this.BreakColourLevelB;
+                from_r = to_r;
+                to_r = this.BreakColourB.R;
+                from_g = to_g;
+                to_g = this.BreakColourB.G;
+                from_b = to_b;
+                to_b = this.BreakColourB.B;
+                delta_r = to_r - from_r;
+                delta_g = to_g - from_g;
+                delta_b = to_b - from_b;
+                segment_length = level_b - segment_start;
+                while (i <= level_b)
                 {
-                    double num22 = ((double)(((double)num9) - ((double)num7))) / num8;
-                    double num24 = -Math.Cos(num22 * 3.1415926535897931);
-                    num24 *= 0.5;
-                    num24 += 0.5;
-                    num24 -= num22;
-                    num24 *= 0.5;
-                    num24 = num22 - num24;
-                    this.waterfall_colour_scale[num9].red = (int)Math.Round((double)(num10 + (num24 * num16)));
-                    this.waterfall_colour_scale[num9].grn = (int)Math.Round((double)(num12 + (num24 * num17)));
-                    this.waterfall_colour_scale[num9].blu = (int)Math.Round((double)(num14 + (num24 * num18)));
-                    num9++;
+                    double t = (i - segment_start) / segment_length;
+                    double weight = -Math.Cos(t * Math.PI);
+                    weight *= 0.5;
+                    weight += 0.5;
+                    weight -= t;
+                    weight *= 0.5;
+                    weight = t - weight;
+                    this.waterfall_colour_scale[i].red = (int)Math.Round(from_r + weight * delta_r);
+                    this.waterfall_colour_scale[i].grn = (int)Math.Round(from_g + weight * delta_g);
+                    this.waterfall_colour_scale[i].blu = (int)Math.Round(from_b + weight * delta_b);
+                    i++;
                 }
-                num7 = num9;
-                int num4 = num;
-                num10 = num11;
-                num11 = (float)this.PeakColour.R;
-                num12 = num13;
-                num13 = (float)this.PeakColour.G;
-                num14 = num15;
-                num15 = (float)this.PeakColour.B;
-                num16 = num11 - ((float)num10);
-                num17 = num13 - ((float)num12);
-                num18 = num15 - ((float)num14);
-                num8 = ((double)num4) - ((double)num7);
-                while (num9 <= num4)
+                segment_start = i;
+                int level_top = top;
+                from_r = to_r;
+                to_r = this.PeakColour.R;
+                from_g = to_g;
+                to_g = this.PeakColour.G;
+                from_b = to_b;
+                to_b = this.PeakColour.B;
+                delta_r = to_r - from_r;
+                delta_g = to_g - from_g;
+                delta_b = to_b - from_b;
+                segment_length = level_top - segment_start;
+                while (i <= level_top)
                 {
-                    double num25 = ((double)(((double)num9) - ((double)num7))) / num8;
-                    double num27 = -Math.Cos(num25 * 3.1415926535897931);
-                    num27 *= 0.5;
-                    num27 += 0.5;
-                    num27 -= num25;
-                    num27 *= 0.5;
-                    num27 = num25 - num27;
-                    this.waterfall_colour_scale[num9].red = (int)Math.Round((double)(num10 + (num27 * num16)));
-                    this.waterfall_colour_scale[num9].grn = (int)Math.Round((double)(num12 + (num27 * num17)));
-                    this.waterfall_colour_scale[num9].blu = (int)Math.Round((double)(num14 + (num27 * num18)));
-                    num9++;
+                    double t = (i - segment_start) / segment_length;
+                    double weight = -Math.Cos(t * Math.PI);
+                    weight *= 0.5;
+                    weight += 0.5;
+                    weight -= t;
+                    weight *= 0.5;
+                    weight = t - weight;
+                    this.waterfall_colour_scale[i].red = (int)Math.Round(from_r + weight * delta_r);
+                    this.waterfall_colour_scale[i].grn = (int)Math.Round(from_g + weight * delta_g);
+                    this.waterfall_colour_scale[i].blu = (int)Math.Round(from_b + weight * delta_b);
+                    i++;
                 }
             }
         }
@@ -726,15 +726,15 @@ namespace SDRMAXII
         private void WaterfallAutoAdjustThresholds(int start, int end, int rx_idx)
         {
             int index;
-            float num;
-            int num26;
+            float value;
+            int bin;
             if (this.Receiver != null)
             {
                 if ((rx_idx >= 0) && (rx_idx < this.Receiver.Length))
                 {
                     if (end > start)
                     {
-                        float[] numArray = null;
+                        float[] snapshot = null;
                         if (this.WFAutoAdjustData == null)
                         {
                             // Six slots are allocated whatever Receiver.Length is. An rx_idx of 6
@@ -744,7 +744,7 @@ namespace SDRMAXII
                         }
                         if (!this.ChangingReceiver)
                         {
-                            int num2 = 0;
+                            int points = 0;
                             if (!this.NoiseFloorFilter)
                             {
                                 if (this.new_display_data == null)
@@ -760,7 +760,7 @@ namespace SDRMAXII
                                     // The buffer is cloned under its own lock so the rest of the
                                     // pass works on a stable snapshot while the display thread
                                     // keeps writing.
-                                    numArray = (float[])this.new_display_data.Clone();
+                                    snapshot = (float[])this.new_display_data.Clone();
                                 }
                             }
                             else
@@ -775,32 +775,32 @@ namespace SDRMAXII
                                 }
                                 lock (this.filtered_display_data)
                                 {
-                                    numArray = (float[])this.filtered_display_data.Clone();
+                                    snapshot = (float[])this.filtered_display_data.Clone();
                                 }                                
                             }
                             // Each bin index from start to end-1 is used directly on this snapshot
                             // and on the history, so end must not exceed its length.
-                            num2 = numArray.Length;
-                            if (num2 > 0)
+                            points = snapshot.Length;
+                            if (points > 0)
                             {
                                 if (this.WFAutoAdjustData[rx_idx].data == null)
                                 {
-                                    this.WFAutoAdjustData[rx_idx].data = new float[num2];
+                                    this.WFAutoAdjustData[rx_idx].data = new float[points];
                                     this.WFAutoAdjustData[rx_idx].count = 0f;
                                 }
-                                else if (this.WFAutoAdjustData[rx_idx].data.Length != num2)
+                                else if (this.WFAutoAdjustData[rx_idx].data.Length != points)
                                 {
                                     // A different spectrum length means a different bin layout.
                                     // The history is reallocated as zeros but count is kept, so
                                     // smoothing can resume from zeros.
                                     this.WFAutoAdjustData[rx_idx].data = null;
-                                    this.WFAutoAdjustData[rx_idx].data = new float[num2];
+                                    this.WFAutoAdjustData[rx_idx].data = new float[points];
                                 }
                                 if (this.AutoThresholdOn)
                                 {
                                     if (this.WFAutoAdjustData[rx_idx].data == null)
                                     {
-                                        this.WFAutoAdjustData[rx_idx].data = new float[num2];
+                                        this.WFAutoAdjustData[rx_idx].data = new float[points];
                                         this.WFAutoAdjustData[rx_idx].count = 0f;
                                         this.Receiver[rx_idx].wf_auto_low_hang_time = 0;
                                         this.Receiver[rx_idx].wf_auto_high_hang_time = 0;
@@ -809,10 +809,10 @@ namespace SDRMAXII
                                     }
                                     else
                                     {
-                                        if (this.WFAutoAdjustData[rx_idx].data.Length != num2)
+                                        if (this.WFAutoAdjustData[rx_idx].data.Length != points)
                                         {
                                             this.WFAutoAdjustData[rx_idx].data = null;
-                                            this.WFAutoAdjustData[rx_idx].data = new float[num2];
+                                            this.WFAutoAdjustData[rx_idx].data = new float[points];
                                         }
                                         // While count is 0, 1 or 2, the raw spectrum is copied in
                                         // and the thresholds are pinned to the current user
@@ -822,45 +822,42 @@ namespace SDRMAXII
                                         {
                                             for (index = start; index < end; index++)
                                             {
-                                                this.WFAutoAdjustData[rx_idx].data[index] = numArray[index];
+                                                this.WFAutoAdjustData[rx_idx].data[index] = snapshot[index];
                                             }
                                             this.Receiver[rx_idx].wf_auto_low_hang_time = 0;
                                             this.Receiver[rx_idx].wf_auto_high_hang_time = 0;
                                             this.Receiver[rx_idx].wf_auto_low_threshold = this._WaterfallThresholdLow;
                                             this.Receiver[rx_idx].wf_auto_high_threshold = this._WaterfallThresholdHigh;
-                                            TWFAutoAdjustData[] tdataArray = this.WFAutoAdjustData;
-                                            int num5 = rx_idx;
-                                            tdataArray[num5].count++;
+                                            this.WFAutoAdjustData[rx_idx].count++;
                                         }
                                         else
                                         {
-                                            float num7;
-                                            TWFAutoAdjustData[] tdataArray8;
+                                            float threshold_weight;
                                             // This is a per-bin exponential average where the new
                                             // sample weighs 0.1. A bin at -120 that jumps to -60
                                             // moves to -114 after one call.
-                                            float num11 = 0.9f;
+                                            float history_weight = 0.9f;
                                             for (index = start; index < end; index++)
                                             {
-                                                this.WFAutoAdjustData[rx_idx].data[index] = (numArray[index] * (1f - num11)) + (this.WFAutoAdjustData[rx_idx].data[index] * num11);
+                                                this.WFAutoAdjustData[rx_idx].data[index] = (snapshot[index] * (1f - history_weight)) + (this.WFAutoAdjustData[rx_idx].data[index] * history_weight);
                                             }
-                                            float num12 = this.WFAutoAdjustData[rx_idx].data[start];
-                                            float num13 = num12;
+                                            float low = this.WFAutoAdjustData[rx_idx].data[start];
+                                            float high = low;
                                             // Both scans start from bin start. The low value is
                                             // the minimum of the smoothed history, which keeps the
                                             // floor stable. The high value is the maximum of the
                                             // raw snapshot, so peaks are caught at once.
-                                            for (num26 = start + 1; num26 < end; num26++)
+                                            for (bin = start + 1; bin < end; bin++)
                                             {
-                                                num = this.WFAutoAdjustData[rx_idx].data[num26];
-                                                if (num12 > num)
+                                                value = this.WFAutoAdjustData[rx_idx].data[bin];
+                                                if (low > value)
                                                 {
-                                                    num12 = num;
+                                                    low = value;
                                                 }
-                                                num = numArray[num26];
-                                                if (num13 < num)
+                                                value = snapshot[bin];
+                                                if (high < value)
                                                 {
-                                                    num13 = num;
+                                                    high = value;
                                                 }
                                             }
                                             // A threshold moves quickly toward a new extreme (new
@@ -868,84 +865,78 @@ namespace SDRMAXII
                                             // value weighted 0.02). For example, a low threshold
                                             // of -100 with a minimum of -110 becomes -103 in one
                                             // step.
-                                            if (this.Receiver[rx_idx].wf_auto_low_threshold > num12)
+                                            if (this.Receiver[rx_idx].wf_auto_low_threshold > low)
                                             {
-                                                num7 = 0.7f;
+                                                threshold_weight = 0.7f;
                                             }
                                             else
                                             {
-                                                num7 = 0.98f;
+                                                threshold_weight = 0.98f;
                                             }
-                                            num = (num12 * (1f - num7)) + (this.Receiver[rx_idx].wf_auto_low_threshold * num7);
+                                            value = (low * (1f - threshold_weight)) + (this.Receiver[rx_idx].wf_auto_low_threshold * threshold_weight);
                                             // A drop is applied at once and starts a hang of 10
                                             // calls. During the hang the low threshold cannot
                                             // rise, so brief dips are held on screen.
-                                            if (this.Receiver[rx_idx].wf_auto_low_threshold > num)
+                                            if (this.Receiver[rx_idx].wf_auto_low_threshold > value)
                                             {
-                                                this.Receiver[rx_idx].wf_auto_low_threshold = num;
+                                                this.Receiver[rx_idx].wf_auto_low_threshold = value;
                                                 this.Receiver[rx_idx].wf_auto_low_hang_time = 10;
                                             }
                                             else if (this.Receiver[rx_idx].wf_auto_low_hang_time > 0)
                                             {
-                                                TReceiver[] treceiverArray = this.Receiver;
-                                                int num20 = rx_idx;
-                                                treceiverArray[num20].wf_auto_low_hang_time--;
+                                                this.Receiver[rx_idx].wf_auto_low_hang_time--;
                                             }
                                             else
                                             {
-                                                this.Receiver[rx_idx].wf_auto_low_threshold = num;
+                                                this.Receiver[rx_idx].wf_auto_low_threshold = value;
                                             }
-                                            if (this.Receiver[rx_idx].wf_auto_high_threshold < num13)
+                                            if (this.Receiver[rx_idx].wf_auto_high_threshold < high)
                                             {
-                                                num7 = 0.7f;
+                                                threshold_weight = 0.7f;
                                             }
                                             else
                                             {
-                                                num7 = 0.98f;
+                                                threshold_weight = 0.98f;
                                             }
-                                            num = (num13 * (1f - num7)) + (this.Receiver[rx_idx].wf_auto_high_threshold * num7);
+                                            value = (high * (1f - threshold_weight)) + (this.Receiver[rx_idx].wf_auto_high_threshold * threshold_weight);
                                             // This mirrors the low side. A rise is applied at once
                                             // and then held for 10 calls before the high threshold
                                             // can decay.
-                                            if (this.Receiver[rx_idx].wf_auto_high_threshold < num)
+                                            if (this.Receiver[rx_idx].wf_auto_high_threshold < value)
                                             {
-                                                this.Receiver[rx_idx].wf_auto_high_threshold = num;
+                                                this.Receiver[rx_idx].wf_auto_high_threshold = value;
                                                 this.Receiver[rx_idx].wf_auto_high_hang_time = 10;
                                             }
                                             else if (this.Receiver[rx_idx].wf_auto_high_hang_time > 0)
                                             {
-                                                TReceiver[] treceiverArray2 = this.Receiver;
-                                                int num21 = rx_idx;
-                                                treceiverArray2[num21].wf_auto_high_hang_time--;
+                                                this.Receiver[rx_idx].wf_auto_high_hang_time--;
                                             }
                                             else
                                             {
-                                                this.Receiver[rx_idx].wf_auto_high_threshold = num;
+                                                this.Receiver[rx_idx].wf_auto_high_threshold = value;
                                             }
                                             // The high threshold is forced to stay at least 20
                                             // above the low one, so the colour range never
                                             // collapses, even on a flat spectrum.
-                                            num = this.Receiver[rx_idx].wf_auto_low_threshold + 20f;
-                                            if (this.Receiver[rx_idx].wf_auto_high_threshold < num)
+                                            value = this.Receiver[rx_idx].wf_auto_low_threshold + 20f;
+                                            if (this.Receiver[rx_idx].wf_auto_high_threshold < value)
                                             {
-                                                this.Receiver[rx_idx].wf_auto_high_threshold = num;
+                                                this.Receiver[rx_idx].wf_auto_high_threshold = value;
                                             }
-                                            int num22 = (int)Math.Round((double)this.Receiver[rx_idx].wf_auto_low_threshold);
-                                            int num24 = (int)Math.Round((double)this.Receiver[rx_idx].wf_auto_high_threshold);
+                                            int low_threshold = (int)Math.Round((double)this.Receiver[rx_idx].wf_auto_low_threshold);
+                                            int high_threshold = (int)Math.Round((double)this.Receiver[rx_idx].wf_auto_high_threshold);
                                             // The setters are called only on a change, after
                                             // rounding to whole numbers, to avoid needless
                                             // property side effects on each pass.
-                                            if (this._WaterfallThresholdLow != num22)
+                                            if (this._WaterfallThresholdLow != low_threshold)
                                             {
-                                                this.WaterfallThresholdLow = num22;
+                                                this.WaterfallThresholdLow = low_threshold;
                                             }
-                                            if (this._WaterfallThresholdHigh != num24)
+                                            if (this._WaterfallThresholdHigh != high_threshold)
                                             {
-                                                this.WaterfallThresholdHigh = num24;
+                                                this.WaterfallThresholdHigh = high_threshold;
                                             }
-                                            tdataArray8 = this.WFAutoAdjustData;
-                                            int num25 = rx_idx;
-                                            tdataArray8[num25].count++;
+                                            this.WFAutoAdjustData[rx_idx].count++;
                                         }
                                     }
                                 }

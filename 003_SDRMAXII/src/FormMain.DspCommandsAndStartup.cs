@@ -299,15 +299,15 @@ namespace SDRMAXII
                     serverprocess.PriorityClass = ProcessPriorityClass.High;
                     serverprocess.PriorityBoostEnabled = true;
                     Thread.Sleep(250);
-                    int num = 0;
+                    int polls = 0;
                     while (!PingServer())
                     {
                         Thread.Sleep(100);
                         Console.WriteLine("please wait ..");
-                        checked { num++; }
+                        checked { polls++; }
                         // 200 polls at roughly 100 ms each, plus the first 250 ms, allow about 20
                         // seconds for the server to answer before the program quits.
-                        if (num >= 200)
+                        if (polls >= 200)
                         {
                             // server start attempt fail
                             StatusText = "";

@@ -395,28 +395,28 @@ namespace SDRMAXII
 			}
 			set
 			{
-				int num = 0;
+				int sideband = 0;
 				if (_ModulationMode == ModulationMode.LSB || _ModulationMode == ModulationMode.DIGL)
 				{
-					num = -1;
+					sideband = -1;
 				}
 				if (_ModulationMode == ModulationMode.USB || _ModulationMode == ModulationMode.DIGU)
 				{
-					num = 1;
+					sideband = 1;
 				}
 				// The checked block only affects the offset sums sent below. The edge arithmetic
 				// itself cannot overflow.
 				checked
 				{
-					if (num < 0 && value > 0)
+					if (sideband < 0 && value > 0)
 					{
 						value = 0;
 					}
-					if (num == 0 && value < 0)
+					if (sideband == 0 && value < 0)
 					{
 						value = 0;
 					}
-					if (num > 0 && value < 0)
+					if (sideband > 0 && value < 0)
 					{
 						value = 0;
 					}
@@ -519,24 +519,24 @@ namespace SDRMAXII
 			}
 			set
 			{
-				int num = 0;
+				int sideband = 0;
 				if (_ModulationMode == ModulationMode.LSB || _ModulationMode == ModulationMode.DIGL)
 				{
-					num = -1;
+					sideband = -1;
 				}
 				if (_ModulationMode == ModulationMode.USB || _ModulationMode == ModulationMode.DIGU)
 				{
-					num = 1;
+					sideband = 1;
 				}
-				if (num < 0 && value > 0)
+				if (sideband < 0 && value > 0)
 				{
 					value = 0;
 				}
-				if (num == 0 && value > 0)
+				if (sideband == 0 && value > 0)
 				{
 					value = 0;
 				}
-				if (num > 0 && value < 0)
+				if (sideband > 0 && value < 0)
 				{
 					value = 0;
 				}
